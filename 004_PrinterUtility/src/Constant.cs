@@ -1,4 +1,4 @@
-using Ixlera.Printer_Utility;
+using Printer_Utility;
 using BarcodePrinter_API;
 using BarcodePrinter_API.Comm;
 using System;
@@ -10,7 +10,7 @@ namespace Printer_Utility
     /// Static tables shared across the tool. Most members are public static fields, not readonly or
     /// const, so any code can reassign them at run time.
     /// </summary>
-    class Constant
+    partial class Constant
     {
         //Help檔名稱
         public static String HelpFile_en_US = "Manual_en_US.chm";

@@ -15,6 +15,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BarcodePrinter_API;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

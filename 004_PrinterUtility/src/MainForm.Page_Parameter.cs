@@ -1,10 +1,9 @@
-using AldeNix.Lib.BarcodePrinter_Command;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BarcodePrinter_Utility;
+using Printer_Utility;
 using System.Text;
-using AldeNix.Lib.Common_Method;
+using Common_Method;
 using System.Drawing;
 
 namespace Printer_Utility

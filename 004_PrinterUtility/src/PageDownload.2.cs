@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BarcodePrinter_API;
-using Constant = Printer_Utility.DC5300.Constant;
+using Constant = Printer_Utility.Constant;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -26,7 +26,7 @@ namespace Printer_Utility
             string message;
 
             PageDownload parentForm = myForm.CurrentPage as PageDownload;
-            Printer_Utility.DataSet.XML pConfigDataSet = myForm.setting.AppInfo;
+            Printer_Utility.XML pConfigDataSet = myForm.setting.AppInfo;
 
             // With no system bin path configured the user is asked to pick a folder first, because
             // ATMEL_init below loads that file before any flash access.
@@ -316,7 +316,7 @@ namespace Printer_Utility
             FormMain myForm, IPrinterConnection connection, string strProgressFormat, ref string strProgressInfo)
         {
             PageDownload parentForm = myForm.CurrentPage as PageDownload;
-            Printer_Utility.DataSet.XML pConfigDataSet = myForm.setting.AppInfo;
+            Printer_Utility.XML pConfigDataSet = myForm.setting.AppInfo;
 
             if (String.Empty == pConfigDataSet.Download_Firmware_AtmelSystemBinPath)
             {
@@ -427,7 +427,7 @@ namespace Printer_Utility
             FormMain myForm, IPrinterConnection connection, string strProgressFormat, ref string strProgressInfo)
         {
             PageDownload parentForm = myForm.CurrentPage as PageDownload;
-            Printer_Utility.DataSet.XML pConfigDataSet = myForm.setting.AppInfo;
+            Printer_Utility.XML pConfigDataSet = myForm.setting.AppInfo;
 
             if (String.Empty == pConfigDataSet.Download_Firmware_AtmelSystemBinPath)
             {
@@ -675,7 +675,7 @@ namespace Printer_Utility
                 GetResourceString.GetString("FORMAT_FIRMWARE_DOWNLOAD") + ", ";
             string strProgressFormat;
             string strProgressInfo = "";
-            Printer_Utility.DataSet.XML pConfigDataSet = currentPage.setting.AppInfo;
+            Printer_Utility.XML pConfigDataSet = currentPage.setting.AppInfo;
 
             try
             {
@@ -764,7 +764,7 @@ namespace Printer_Utility
                 GetResourceString.GetString("FORMAT_ERASE_FLASH") + ", ";
             string strProgressFormat;
             string strProgressInfo = "";
-            Printer_Utility.DataSet.XML pConfigDataSet = currentPage.setting.AppInfo;
+            Printer_Utility.XML pConfigDataSet = currentPage.setting.AppInfo;
 
             try
             {
@@ -836,7 +836,7 @@ namespace Printer_Utility
                 GetResourceString.GetString("FORMAT_BACKUP_FLASH") + ", ";
             string strProgressFormat;
             string strProgressInfo = "";
-            Printer_Utility.DataSet.XML pConfigDataSet = currentPage.setting.AppInfo;
+            Printer_Utility.XML pConfigDataSet = currentPage.setting.AppInfo;
 
             try
             {

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 
 using BarcodePrinter_API.Comm;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

@@ -5,9 +5,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Common_Method.Controller;
+using Common_Method;
 using FlexFieldControlLib;
-using PrinterUtility;
+using Printer_Utility;
 
 namespace Printer_Utility
 {

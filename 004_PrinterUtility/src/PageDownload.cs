@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Globalization;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

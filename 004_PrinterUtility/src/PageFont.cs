@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using System.Reflection;          // GetCurrentMethod
 
 using Common_Method;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

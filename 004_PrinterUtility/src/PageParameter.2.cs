@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Common_Method;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

@@ -16,6 +16,7 @@ using BarcodePrinter_API.Comm;
 using Common_Method;
 using Lextm.SharpSnmpLib;
 using Lextm.SharpSnmpLib.Messaging;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

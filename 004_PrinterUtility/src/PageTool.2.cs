@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
 using System.Text.RegularExpressions;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

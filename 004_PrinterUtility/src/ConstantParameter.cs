@@ -111,30 +111,4 @@ namespace Printer_Utility
         /// </summary>
         public enum FileSplitMethod { ReplacePrefix = 0 }
     }
-
-    /// <summary>
-    /// SNMP page.
-    /// </summary>
-    public static class ConstantSNMP
-    {
-        public enum SNMP_CharCodeType { CP850 = 0 }
-    }
-
-    /// <summary>
-    /// WLAN settings.
-    /// </summary>
-    public static class ConstantWirelessLANDialog
-    {
-        /// <summary>
-        /// The EAP methods in the order of Constant.strEAP.
-        /// </summary>
-        public enum WLANEAPType
-        {
-            LEAP = 0,
-            EAP_TLS = 1,
-            EAP_TTLS = 2,
-            PEAP = 3,
-            EAP_FAST = 4,
-        }
-    }
 }

@@ -320,10 +320,6 @@ namespace BarcodePrinter_API.Comm
             {
                 throw new BarcodePrinterConnectionException();
             }
-            if (null == array || offset < 0 || count < 0 || array.Length < offset + count)
-            {
-                throw new BarcodePrinterIllegalArgumentException();
-            }
             try
             {
                 asyncState.DataEvent.WaitOne(readTimeout < 0 ? InfiniteTimeout : readTimeout);
@@ -331,6 +327,10 @@ namespace BarcodePrinter_API.Comm
                 {
                     return asyncState.GetDataFromQueue(array, offset, count);
                 }
+            }
+            catch (ArgumentException)
+            {
+                throw new BarcodePrinterIllegalArgumentException();
             }
             catch
             {

@@ -4,11 +4,7 @@ namespace Common_Method{
 
 	public class ByteStringConverter{
 		public static uint ToUInt32(byte[] src){
-			string tmp = Encoding.ASCII.GetString(src);
-
-			// Non-digit bytes, including spaces or padding, throw FormatException; values beyond
-			// the range throw OverflowException.
-			return Convert.ToUInt32(tmp, 10);
+			return BarcodePrinter_API.Comm.ComSetting.ToUInt32(src);
 		}
 
 		public static Int32 ToInt32(byte[] src){

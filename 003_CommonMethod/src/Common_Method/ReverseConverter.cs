@@ -32,11 +32,7 @@ namespace Common_Method
 		/// </returns>
 		public static uint ReverseBytes(uint value)
 		{
-            // Example: 0x11223344 becomes 0x44332211.
-            return (((value & 0x000000FF) << 24) |
-                    ((value & 0x0000FF00) << 8) |
-                    ((value & 0x00FF0000) >> 8) |
-                    ((value & 0xFF000000) >> 24));
+            return BarcodePrinter_API.Comm.ComSetting.ReverseBytes(value);
 		}
 
 		/// <summary> Reverse byte order of unsigned integer type (64 bits).

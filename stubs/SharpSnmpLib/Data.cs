@@ -1,7 +1,6 @@
 // Stand-in replacement for the outside library Lextm.SharpSnmpLib, which no package registry here serves.
 // Written from the program's callers (PageSearch, PageSNMP): the SNMP v1 value types they build and read.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Net;

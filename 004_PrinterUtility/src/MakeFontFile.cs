@@ -612,9 +612,13 @@ namespace Printer_Utility
                 return (uint)char.ConvertToUtf32(s, 0);
 
             Encoding enc = CodepageEncoding();
-            byte[] bytes = enc.GetBytes(s);
+            byte[] bytes = new byte[enc.GetMaxByteCount(s.Length)];
+            int count = enc.GetBytes(s, 0, s.Length, bytes, 0);
+            if (count <= 0 || count > 4)
+                return null;
+            Array.Resize(ref bytes, count);
             // A best-fit or replacement character does not decode back to s.
-            if (bytes.Length == 0 || bytes.Length > 4 || enc.GetString(bytes) != s)
+            if (enc.GetString(bytes) != s)
                 return null;
             uint code = 0;
             foreach (byte b in bytes)
@@ -684,34 +688,42 @@ namespace Printer_Utility
                         g.FillPath(Brushes.Black, path);
                     }
 
+                    // The whole draw area is converted, and the output rows are cut from it.
                     int line = BitmapEx.PerLineByte(width, 1, 1);
-                    ch.data = new byte[line * OutputHeight];
-                    for (int y = 0; y < OutputHeight; y++)
+                    byte[] area = new byte[line * FullHeight];
+                    for (int y = 0; y < FullHeight; y++)
                     {
                         for (int x = 0; x < width; x++)
                         {
-                            if (bmp.GetPixel(x, y + TopSpace).GetBrightness() < BrightnessThreshold)
-                                BitmapEx.Set1BitColor(ch.data, line, x, y, 0);
+                            if (bmp.GetPixel(x, y).GetBrightness() < BrightnessThreshold)
+                                BitmapEx.Set1BitColor(area, line, x, y, 0);
                         }
                     }
+                    ch.data = new byte[line * OutputHeight];
+                    Array.Copy(area, line * TopSpace, ch.data, 0, ch.data.Length);
                     ch.header.dfCharW = (ushort)width;
                     ch.header.dfCharDelta = (ushort)width;
                     ch.header.dfCharDataLen = (ushort)ch.data.Length;
 
                     if (savePicture)
-                        SavePicture(code, bmp, ch.data, width);
+                        SavePicture(code, bmp, area, ch.data, width);
                 }
             }
             return ch;
         }
 
-        void SavePicture(uint code, Bitmap bmp, byte[] data, int width)
+        /// <summary>
+        /// Writes the pictures chosen by the SaveCharGraphics options as CODE_DrawArea.png (the
+        /// drawn cell), CODE_DrawArea1bpp.png (the cell in 1 bit) and CODE_Converted1bpp.png
+        /// (the rows written to the file), CODE being the character code in hexadecimal.
+        /// </summary>
+        void SavePicture(uint code, Bitmap bmp, byte[] area, byte[] data, int width)
         {
             string name = Path.Combine(SaveCharPicturePath ?? "", code.ToString("X4", CultureInfo.InvariantCulture));
             if (SaveCharGraphicsDrawArea)
                 BitmapEx.Save(name + "_DrawArea", ImageFormat.Png, bmp, 0, 0, bmp.Width, bmp.Height);
             if (SaveCharGraphicsDrawArea1bpp)
-                BitmapEx.Save1bppIndexed(name + "_DrawArea1bpp", ImageFormat.Png, bmp, 0, 0, bmp.Width, bmp.Height);
+                BitmapEx.Save1bppIndexed(name + "_DrawArea1bpp", ImageFormat.Png, area, area.Length, width, FullHeight);
             if (SaveCharGraphicsConverted1bpp)
                 BitmapEx.Save1bppIndexed(name + "_Converted1bpp", ImageFormat.Png, data, data.Length, width, OutputHeight);
         }

@@ -121,7 +121,6 @@ namespace Printer_Utility
         public void SetHeader()
         {
             m_header = NewHeader();
-            m_header.dfVersion = GALROZA_FONT_HEADER.VERSION_NEW;
             byte[] face = Encoding.ASCII.GetBytes(FontName ?? "");
             Array.Copy(face, m_header.dfFace, Math.Min(face.Length, m_header.dfFace.Length));
             m_header.dfPoints = (ushort)Math.Round(Font.SizeInPoints);

@@ -78,8 +78,12 @@ class Printer:
     def reset_table(self):
         a = self.a
         emu = a.emulation
+        # Start values of the ids whose numbers the code names: 31/33 emulation (PageTool), COM 0-4 and
+        # Bluetooth 3100-3103/60 (PageParameter.2 comments), hardware info 3000-3002 (PageInternalTool).
         self.table = {31: str(ord(emu if emu not in "0U" else "Z")), 33: {"0": "1", "U": "2"}.get(emu, "0"),
-                      3000: a.serial, 3001: a.serial, 3002: "00:00:00:00:00:00"}
+                      0: "9600", 1: "8", 2: "0", 3: "1", 4: "0",
+                      3100: "1", 3101: "0000", 3102: "BT PRINTER", 3103: "00A0B0C0D0E0", 60: "0",
+                      3000: a.serial, 3001: a.serial, 3002: "00A0B0C0D0E1"}
         for p in a.param:
             k, _, v = p.partition("=")
             self.table[int(k)] = v
@@ -479,7 +483,7 @@ def oid_key(o):
 
 def serve_snmp(printer, host, port):
     a = printer.a
-    mib = snmp_mib(a)
+    mib = printer.mib = snmp_mib(a)
     sock = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
     sock.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
     sock.bind((host, port))
@@ -552,7 +556,7 @@ def main():
     ap.add_argument("--error", type=lambda s: int(s, 16), default=0, help="laststate type 2 bits (hex)")
     ap.add_argument("--burn-error", type=lambda s: int(s, 16), default=0, help="burnstatus error bits (hex)")
     ap.add_argument("--param", action="append", default=[], metavar="ID=VALUE", help="start value of a parameter")
-    ap.add_argument("--serial", default="SN00000001")
+    ap.add_argument("--serial", default="0000000001")
     ap.add_argument("--fw-version", default="1.00")
     ap.add_argument("--boot-version", default="1.00")
     ap.add_argument("--image-width", type=int, default=104, help="bytes per row of captured images")

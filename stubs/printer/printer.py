@@ -149,7 +149,10 @@ class Session:
                     self.job_end()
                     del b[:4]
                     continue
-                if b[:2] == ESC * 2:
+                m = re.match(rb"\x1b\x1b[A-Za-z]\w*", b)
+                if m and m.end() == len(b):
+                    break  # the word may go on
+                if m and b[m.end()] in b" \r\x1b":  # a command word; anything else is raw data
                     self.job_end()
                     n = self.command(out)
                     if n == 0:
@@ -176,8 +179,7 @@ class Session:
         b = self.buf
         ends = [i for i in (b.find(b"\r\n", 2), b.find(ESC, 2)) if i >= 0]
         m = re.match(rb"\x1b\x1b(\w+) ?", b)
-        word = m.group(1).decode("latin-1") if m else ""
-        if word == "setnvrs" and m:
+        if m.group(1) == b"setnvrs":
             return self.setnvrs(m.end())
         if not ends:
             if len(b) > TEXT_LIMIT:  # not a command after all

@@ -5,7 +5,8 @@ This is NOT a rebuilt printer and knows nothing of a real printer's firmware. It
 the program's own code sends, in the form that code parses (FormMain.GetResponse, GetSetnvrrResponse,
 GetStatusData, the pages' readers), and it keeps what it is sent so that a later read shows it.
 Python 3, standard library only. Transports: TCP on a loopback address, COM through a pseudo-terminal
-(a symlink such as ./COM3 points at the pty slave), and an SNMP v1 agent on UDP.
+(a symlink such as ./COM3 points at the pty slave; Mono needs ptyserial.c preloaded to open it),
+and an SNMP v1 agent on UDP.
 
 WIRE FORM (what a command looks like on the wire; ArgCommand must produce this):
   ESC A r g            (1B 41 72 67) opens a command block; accepted and ignored.
@@ -14,7 +15,7 @@ WIRE FORM (what a command looks like on the wire; ArgCommand must produce this):
                        ("ESC ESC img D" + "ESC ESC exit CR LF" is two commands).
   Anything else is raw print/firmware data (a "job"); "~HQES" inside raw data is answered.
   setnvrr <count> <id>;<id>;...          e.g. ESC ESC setnvrr 1 33; CR LF
-        (the count is optional; ids are decimal, separated by ';' or blanks)
+        (the leading count, followed by a blank, may be left out; each decimal id ends with ';')
      reply: "<N>" CR LF, then per id "<id>,<len>,<value>;" (value: ASCII text, len bytes,
         no CR LF after the items). Numbers are decimal text; an id never stored answers "0".
   setnvrs <count> <id>,<len>,<value>;...  e.g. ESC ESC setnvrs 2 31,2,90;33,1,0; CR LF
@@ -45,7 +46,7 @@ Replies (CR LF ends each text line):
 Session (command handling, one per connection) is kept apart from the transports: a transport
 feeds it the bytes it receives and writes back the bytes feed() returns.
 """
-import argparse, os, pty, re, select, socket, struct, sys, threading, time, tty
+import argparse, os, pty, re, select, socket, sys, threading, time, tty
 
 ESC = b"\x1b"
 SPECIAL = b"\x1bArg"

@@ -46,7 +46,7 @@ Replies (CR LF ends each text line):
 Session (command handling, one per connection) is kept apart from the transports: a transport
 feeds it the bytes it receives and writes back the bytes feed() returns.
 """
-import argparse, os, pty, re, select, socket, sys, threading, time, tty
+import argparse, os, pty, re, select, signal, socket, sys, threading, time, tty
 
 ESC = b"\x1b"
 SPECIAL = b"\x1bArg"
@@ -577,6 +577,7 @@ def main():
         threads.append(threading.Thread(target=serve_snmp, args=(printer, a.host, a.snmp_port), daemon=True))
     for t in threads:
         t.start()
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))  # so the COM link is removed on kill too
     try:
         while any(t.is_alive() for t in threads):
             time.sleep(0.5)

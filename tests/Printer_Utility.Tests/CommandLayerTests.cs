@@ -1,3 +1,4 @@
+// Built once the test project references 004 and defines PRINTER_UTILITY (as FontTests.cs).
 #if PRINTER_UTILITY
 using System.Collections.Generic;
 using Xunit;

@@ -38,7 +38,6 @@ namespace Common_Method
             InitializeComponent();
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += new System.ComponentModel.DoWorkEventHandler(Worker_DoWork);
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(Worker_RunWorkerCompleted);
             this.Shown += new EventHandler(ProgressForm_Shown);
             this.FormClosing += new FormClosingEventHandler(ProgressForm_FormClosing);
         }
@@ -99,24 +98,37 @@ namespace Common_Method
             worker.RunWorkerAsync(Argument);
         }
 
+        /// <summary>
+        /// The end is handed to the form's own thread here rather than through RunWorkerCompleted,
+        /// which Mono delivers only to the first thread that showed a form.
+        /// </summary>
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            DoWork?.Invoke(this, e);
+            Exception error = null;
+            try
+            {
+                DoWork?.Invoke(this, e);
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+            BeginInvoke(new Action<bool, Exception>(WorkCompleted), e.Cancel, error);
         }
 
-        private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void WorkCompleted(bool cancelled, Exception error)
         {
             completed = true;
-            if (e.Error != null)
+            if (error != null)
             {
                 hasError = true;
-                AddLine(e.Error.Message);
-                MessageBox.Show(this, e.Error.Message, MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AddLine(error.Message);
+                MessageBox.Show(this, error.Message, MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             if (hasError)
                 result = DialogResult.Abort;
-            else if (e.Cancelled || worker.CancellationPending)
+            else if (cancelled || worker.CancellationPending)
                 result = DialogResult.Cancel;
             else
                 result = DialogResult.OK;

@@ -161,6 +161,14 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
+        public void SambaInitWithoutAPortGivesTheCommonMethodMessage()
+        {
+            // MSG_PORT_OPEN_FAIL from Common_Method.Properties.Resources
+            InvalidOperationException ex = Assert.Throws<InvalidOperationException>(() => ATMEL_Control.ATMEL_init(null, dir));
+            Assert.Equal("\uD3EC\uD2B8\uC5F4\uAE30\uC5D0 \uC2E4\uD328\uD588\uC2B5\uB2C8\uB2E4", ex.Message);
+        }
+
+        [Fact]
         public void BootImageForFlashDropsHeaderAndCarriesPmeccHeader()
         {
             byte[] raw = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();

@@ -394,8 +394,8 @@ namespace Atmel_Module
         }
 
         /// <summary>
-        /// Fills data from the connection, waiting up to its read timeout whenever nothing is
-        /// there.
+        /// Fills data from the connection; each Read waits up to the connection's read timeout
+        /// (the monitor answers only when asked, so the connection reads the device directly).
         /// </summary>
         private static void ReadExactly(byte[] data, string error)
         {
@@ -404,12 +404,6 @@ namespace Atmel_Module
             {
                 while (total < data.Length)
                 {
-                    if (connection.BytesAvailable() <= 0)
-                    {
-                        connection.WaitForData(connection.ReadTimeout);
-                        if (connection.BytesAvailable() <= 0)
-                            break;
-                    }
                     int read = connection.Read(data, total, data.Length - total);
                     if (read <= 0)
                         break;

@@ -41,7 +41,7 @@ namespace Atmel_Module
         public AtmelBin[] AvailAbin { get { return bins.ToArray(); } }
 
         /// <summary>
-        /// Reads every file again; true when none is invalid (and at least one was given).
+        /// Reads every file again; true when none is invalid.
         /// </summary>
         public bool IsAtmelBin(bool isAtmelDevice)
         {
@@ -67,7 +67,7 @@ namespace Atmel_Module
             }
             if (sortByFlashAddress)
                 bins = bins.OrderBy(b => b.binhead.flashaddr).ToList();
-            return fileNames.Length > 0 && invalidFileNames.Count == 0;
+            return invalidFileNames.Count == 0;
         }
 
         /// <summary>

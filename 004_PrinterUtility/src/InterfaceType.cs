@@ -71,11 +71,5 @@ namespace Printer_Utility {
     /// </summary>
     public delegate void LoadSettingCB(ref XML paraValue);
 
-    public delegate void ProcessDataFunction(byte[] src);
-
     public delegate void SaveSettingCB();
-
-    public delegate string SetDataToPageObject(object myForm, ReceiveFormat src);
-
-    public delegate void VoidFunction();
 }

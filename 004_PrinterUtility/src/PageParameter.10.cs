@@ -11,44 +11,6 @@ namespace Printer_Utility
 {
     public partial class PageParameter : PageBase
     {
-        private ComboBox comboBox_TPCL_RTC_Renewal;
-        private Label label_TPCL_Renewal;
-        private Label label_TPCL_Low_Battery_Check;
-        private ComboBox comboBox_TPCL_RTC_BatteryCheck;
-        private ComboBox comboBox_TPCL_BASIC_Interpreter;
-        private Label label_TPCL_BASIC_Interpreter;
-        private Label label_mm;
-        private NumericUpDown numericUpDown_TPCL_Position_X;
-        private Label label_TPCL_X_Coordinate;
-        private Label label_TPCL_Forward_Feed_Wait;
-        private ComboBox comboBox_TPCL_Action_ForwardFeedWait;
-        private ComboBox comboBox_TPCL_Control_AutoCalibration;
-        private ComboBox comboBox_TPCL_Control_AutoHeadCheck;
-        private ComboBox comboBox_TPCL_Control_FeedKey;
-        private Label label_TPCL_Auto_Calibration;
-        private Label label_TPCL_Auto_Head_Check;
-        private Label label_TPCL_Feed_Key;
-        private ComboBox comboBox_TPCL_Supply_RibbonSensor;
-        private Label label_TPCL_Ribbon_Sensor;
-        private NumericUpDown numericUpDown_TPCL_Image_EUROCode;
-        private Label label_TPCL_MaxiCode_Spec;
-        private ComboBox comboBox_TPCL_Image_MaxiCodeSpec;
-        private ComboBox comboBox_TPCL_Image_ZeroFont;
-        private Label label_TPCL_EURO_Code;
-        private Label label_TPCL_Zero_Font;
-        private ComboBox comboBox_TPCL_Image_CharCode;
-        private Label label_TPCL_Codepage;
-        private Label label_TPCL_Multiple_Label;
-        private ComboBox comboBox_TPCL_Supply_MultipleLabel;
-        private Label label_TPCL_Control_Code;
-        private ComboBox comboBox_TPCL_Command_ControlCode;
-        private Label label_TPCL_Product_Destination;
-        private ComboBox comboBox_TPCL_Product_Destination;
-        private ComboBox comboBox_TPCL_Control_ReprintAfterError;
-        private Label label_TPCL_Reprint_After_Error;
-        private TextBox textBox_TPCL_Product_ProductSerialNumber;
-        private Label label_TPCL_Product_ProductSerialNumber;
-
         /// <summary>
         /// Fills one form field from one printer reply and returns an empty string on success, or
         /// an error text naming the field and the received value when the value is out of range.

@@ -93,40 +93,6 @@ namespace Printer_Utility
             set { setting.AppInfo.Parameter_WLAN_EAP_Method = value; }
         }
 
-        ComboBox comboBox_WLAN_Channel;
-
-        TextBox textBox_WLAN_SSID;
-        ComboBox comboBox_WLAN_Join;
-        NumericUpDown numericUpDown_WLAN_PortNumber;
-
-        ComboBox comboBox_WLAN_DHCP;
-        TestFlexFieldControl.IPAddressControl ipAddressControl_WLAN_IP;
-        TestFlexFieldControl.IPAddressControl ipAddressControl_WLAN_Submask;
-        TestFlexFieldControl.IPAddressControl ipAddressControl_WLAN_Gateway;
-
-        ComboBox comboBox_WLAN_Country_Code;
-
-
-        TextBox textBox_WLAN_Device_ID;
-
-        ComboBox comboBox_WLAN_WEP_KeyIndex;
-        ComboBox comboBox_WLAN_WEP;
-        ComboBox comboBox_WLAN_WEP_InputType;
-        ComboBox comboBox_WLAN_Authentication;
-        TextBox textBox_WLAN_EAP_User_Name;
-        ComboBox comboBox_WLAN_EAP_Method;
-        Password.PasswordTextBox textBox_WLAN_WEP_Key1;
-        Password.PasswordTextBox textBox_WLAN_WEP_Key4;
-        Password.PasswordTextBox textBox_WLAN_WEP_Key3;
-        Password.PasswordTextBox textBox_WLAN_WEP_Key2;
-        Password.PasswordTextBox textBox_WLAN_EAP_Password;
-
-
-
-        ComboBox comboBox_WLAN_WPA_Encryption;
-        Password.PasswordTextBox textBox_WLAN_WPA_Key;
-        CheckBox checkBox_WLAN_Init;
-
         /// <summary>
         /// Puts stored settings on the page. Every value that is out of range or has no matching
         /// list entry is replaced by the default from a fresh XML object and written back into

@@ -1047,8 +1047,8 @@ namespace Printer_Utility
                 if (item.Name == strAtmelGroupName)
                 {
                     magic = item.Magic;
-                    arch = item.Arch;
-                    type = item.Type;
+                    arch = (byte)item.Arch;
+                    type = (byte)item.Type;
                     break;
                 }
             }

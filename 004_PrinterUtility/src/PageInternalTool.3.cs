@@ -849,7 +849,7 @@ namespace Printer_Utility
                             // If no friendly name matched, newDevice keeps its last value, so
                             // CreateInterface is called with an empty path. The catch treats any
                             // failure here as "not found yet" and tries again on the next tick.
-                            connection = myForm.CreateInterface(tmpString, newDevice, rTimeout, wTimeout, show: false);
+                            connection = myForm.CreateInterface(tmpString, newDevice, rTimeout, wTimeout, showException: false);
                         }
                         catch
                         {

@@ -134,7 +134,7 @@ namespace Printer_Utility
             ModifyData_Page_HardwareInfo();
             sendcommand = GetData_Page_HardwareInfo(false, ref size);
             sendcommand = ArgCommand.SendCommand(sendcommand, true);
-            parentForm.SendData(sendcommand, true);
+            parentForm.SendData(sendcommand, true, null);
 
         }
 
@@ -144,7 +144,7 @@ namespace Printer_Utility
             int size = 0;
             sendcommand = GetData_Page_HardwareInfo(true, ref size);
             // Each reply item is passed to SetData_Page_HardwareInfo for checking and display.
-            parentForm.GetParameter(sendcommand, size, SetData_Page_HardwareInfo);
+            parentForm.GetParameter(sendcommand, size, SetData_Page_HardwareInfo, false);
         }
 
     }

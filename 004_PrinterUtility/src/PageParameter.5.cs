@@ -483,7 +483,7 @@ namespace Printer_Utility
             // not used for sending.
             string strData = GetData_Page_PPLZGeneral(false, ref count);
             strData = ArgCommand.SendCommand(strData, true);
-            parentForm.SendData(strData, true);
+            parentForm.SendData(strData, true, null);
 
         }
 

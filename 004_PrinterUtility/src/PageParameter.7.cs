@@ -574,7 +574,7 @@ namespace Printer_Utility
             for (int i = 0; i < Constant.strCountryList.Count(); i++)
             {
                 if (country == Constant.strCountryList[i].Country)
-                    return Constant.strCountryList[i].Code;
+                    return (int)Constant.strCountryList[i].Code;
             }
             return -1;
         }

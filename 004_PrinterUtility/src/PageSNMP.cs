@@ -797,7 +797,7 @@ namespace Printer_Utility
 				foreach (AgentFoundEventArgs e1 in queueAgentFoundEvent)
 				{
 					string str = e1.Variable.Data.ToString();
-					foreach (Printer_Utility.VIDSupportPortNumber VIDPortNumber in Printer_Utility.Constant.strVIDSupportPNList)
+					foreach (Printer_Utility.Constant.VIDSupportPortNumber VIDPortNumber in Printer_Utility.Constant.strVIDSupportPNList)
 					{
 						// An agent can be matched more than once, for example through two local
 						// addresses or two vendor entries. AddItemToListView updates the existing

@@ -1365,7 +1365,7 @@ namespace Printer_Utility
                     // When there is no counterpart, Compare receives null for the comparison
                     // image.
                     comparison = check ? new Bitmap(savedirectory) : null;
-                    same = BitmapEx.Compare(contrast, comparison, ref result);
+                    same = BitmapEx.Compare(contrast, comparison, out result);
                     // A Bitmap opened from a file keeps that file locked until it is disposed.
                     // Both are released before the result is written.
                     if (null != contrast)

@@ -144,6 +144,8 @@ namespace Printer_Utility
 		private PageSearch pageSearch;
 		private PageFont pageFont;
 		private PageTest pageTest;
+		private PageInternalTool pageInternalTool;
+		private PageSNMP pageSNMP;
 		private List< Control > pageSelectList = new List<Control>();
 		#endregion
 		#endregion
@@ -1949,6 +1951,22 @@ namespace Printer_Utility
 			};
 			listView_Main.Items.Add(item);
 
+			item = new ListViewItem()
+			{
+				Text = GetResourceString.GetString("TITLE_INTERNAL_TOOL"),
+				Group = listView_Main.Groups[Constant.strNavigationPane[1]],
+				ImageIndex = 8,
+			};
+			listView_Main.Items.Add(item);
+
+			item = new ListViewItem()
+			{
+				Text = GetResourceString.GetString("TITLE_SNMP"),
+				Group = listView_Main.Groups[Constant.strNavigationPane[1]],
+				ImageIndex = 8,
+			};
+			listView_Main.Items.Add(item);
+
 
 		}
 		#endregion
@@ -1995,6 +2013,16 @@ namespace Printer_Utility
 			this.pageTest.Dock = DockStyle.Fill;
 			this.pageTest.Visible = false;
 			this.pageSelectList.Add(this.pageTest);
+
+			this.pageInternalTool = new PageInternalTool(this);
+			this.pageInternalTool.Dock = DockStyle.Fill;
+			this.pageInternalTool.Visible = false;
+			this.pageSelectList.Add(this.pageInternalTool);
+
+			this.pageSNMP = new PageSNMP(this);
+			this.pageSNMP.Dock = DockStyle.Fill;
+			this.pageSNMP.Visible = false;
+			this.pageSelectList.Add(this.pageSNMP);
 
 			this.splitContainer_leftright.Panel2.Controls.AddRange(this.pageSelectList.ToArray());
 

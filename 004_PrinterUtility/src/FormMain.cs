@@ -15,6 +15,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BarcodePrinter_API;
+using CheckAndUpdate;
 
 namespace Printer_Utility
 {
@@ -2084,7 +2085,7 @@ namespace Printer_Utility
 				else
 				{
 					//startup version check
-					CheckVersion.CheckNewVersion(false, "https://updates.example/docfile/software/PrinterTool.xml", AssemblyTitle, AssemblyVersion);
+					CheckVersion.CheckNewVersion(false, Properties.Settings.Default.UpdateURL, AssemblyTitle, AssemblyVersion);
 				}
 				#endregion
 			}
@@ -2598,7 +2599,7 @@ namespace Printer_Utility
 		/// <param name="e"></param>
 		private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			CheckVersion.CheckNewVersion(true, "https://updates.example/docfile/software/PrinterTool.xml", this.AssemblyTitle, this.AssemblyVersion);
+			CheckVersion.CheckNewVersion(true, Properties.Settings.Default.UpdateURL, this.AssemblyTitle, this.AssemblyVersion);
 		}
 
 		/// <summary>

@@ -16,6 +16,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BarcodePrinter_API;
 using CheckAndUpdate;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {

@@ -771,7 +771,7 @@ namespace Printer_Utility
                         ////Create to new interface
                         connection =
                         parentForm.CreateInterface(true, true, true, ref startPortListIndex,
-                        para.Menu_ReadTimeout, para.Menu_WriteTimeout, atmelBin: Atmel_Module.ATMEL_Control.IsBreakPointMode());
+                        para.Menu_ReadTimeout, para.Menu_WriteTimeout, showException: Atmel_Module.ATMEL_Control.IsBreakPointMode());
                     }
                     catch (Exception ex)
                     {

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
+using BarcodePrinter_API.Comm;
 
 namespace Printer_Utility
 {
@@ -23,7 +24,8 @@ namespace Printer_Utility
 
     /// <summary>
     /// Device arrival and removal notices (WM_DEVICECHANGE) and the SetupAPI enumeration of the
-    /// device interfaces of a class, for FormMain's WndProc and USB monitor.
+    /// device interfaces of a class (through USBConnection's helpers), for FormMain's WndProc and
+    /// USB monitor.
     /// </summary>
     public static class DeviceManagement
     {
@@ -101,31 +103,31 @@ namespace Printer_Utility
         public static DeviceDetails[] FindDevicesFromGuid(Guid classGuid, string devicePathName)
         {
             List<DeviceDetails> list = new List<DeviceDetails>();
-            IntPtr deviceInfoSet = DeviceManagementDeclarations.SetupDiGetClassDevs(ref classGuid, IntPtr.Zero, IntPtr.Zero,
-                DeviceManagementDeclarations.DIGCF_PRESENT | DeviceManagementDeclarations.DIGCF_DEVICEINTERFACE);
-            if (DeviceManagementDeclarations.INVALID_HANDLE_VALUE == deviceInfoSet || IntPtr.Zero == deviceInfoSet)
+            IntPtr deviceInfoSet = SetupApiDeclarations.SetupDiGetClassDevs(ref classGuid, IntPtr.Zero, IntPtr.Zero,
+                SetupApiDeclarations.DIGCF_PRESENT | SetupApiDeclarations.DIGCF_DEVICEINTERFACE);
+            if (SetupApiDeclarations.INVALID_HANDLE_VALUE == deviceInfoSet)
                 return list.ToArray();
 
             try
             {
-                DeviceManagementDeclarations.SP_DEVICE_INTERFACE_DATA interfaceData = new DeviceManagementDeclarations.SP_DEVICE_INTERFACE_DATA();
-                interfaceData.cbSize = Marshal.SizeOf(interfaceData);
-                for (int index = 0; DeviceManagementDeclarations.SetupDiEnumDeviceInterfaces(deviceInfoSet, IntPtr.Zero, ref classGuid, index, ref interfaceData); index++)
+                SetupApiDeclarations.SP_DEVICE_INTERFACE_DATA interfaceData = new SetupApiDeclarations.SP_DEVICE_INTERFACE_DATA();
+                interfaceData.cbSize = (uint)Marshal.SizeOf(interfaceData);
+                for (uint index = 0; SetupApiDeclarations.SetupDiEnumDeviceInterfaces(deviceInfoSet, IntPtr.Zero, ref classGuid, index, ref interfaceData); index++)
                 {
-                    DeviceManagementDeclarations.SP_DEVINFO_DATA devinfoData = new DeviceManagementDeclarations.SP_DEVINFO_DATA();
-                    devinfoData.cbSize = Marshal.SizeOf(devinfoData);
-                    string path = GetDevicePath(deviceInfoSet, ref interfaceData, ref devinfoData);
+                    SetupApiDeclarations.SP_DEVINFO_DATA infoData = new SetupApiDeclarations.SP_DEVINFO_DATA();
+                    infoData.cbSize = (uint)Marshal.SizeOf(infoData);
+                    string path = USBConnection.GetInterfacePath(deviceInfoSet, ref interfaceData, ref infoData);
                     if (null == path)
                         continue;
                     if (!string.IsNullOrEmpty(devicePathName) && 0 != string.Compare(path, devicePathName, StringComparison.OrdinalIgnoreCase))
                         continue;
 
                     DeviceDetails details = new DeviceDetails();
-                    details.Manufacturer = GetProperty(deviceInfoSet, ref devinfoData, DeviceManagementDeclarations.SPDRP_MFG);
-                    details.DeviceService = GetProperty(deviceInfoSet, ref devinfoData, DeviceManagementDeclarations.SPDRP_SERVICE);
-                    details.DeviceDescription = GetProperty(deviceInfoSet, ref devinfoData, DeviceManagementDeclarations.SPDRP_DEVICEDESC);
-                    details.ModelName = GetProperty(deviceInfoSet, ref devinfoData, DeviceManagementDeclarations.SPDRP_FRIENDLYNAME);
-                    details.HardwareID = GetProperty(deviceInfoSet, ref devinfoData, DeviceManagementDeclarations.SPDRP_HARDWAREID);
+                    details.Manufacturer = GetProperty(deviceInfoSet, ref infoData, SetupApiDeclarations.SPDRP_MFG);
+                    details.DeviceService = GetProperty(deviceInfoSet, ref infoData, SetupApiDeclarations.SPDRP_SERVICE);
+                    details.DeviceDescription = GetProperty(deviceInfoSet, ref infoData, SetupApiDeclarations.SPDRP_DEVICEDESC);
+                    details.ModelName = GetProperty(deviceInfoSet, ref infoData, SetupApiDeclarations.SPDRP_FRIENDLYNAME);
+                    details.HardwareID = GetProperty(deviceInfoSet, ref infoData, SetupApiDeclarations.SPDRP_HARDWAREID);
                     // A USB hardware ID reads like "USB\VID_1234&PID_5678&REV_0100".
                     details.VID = GetHexAfter(details.HardwareID, "VID_");
                     details.PID = GetHexAfter(details.HardwareID, "PID_");
@@ -134,50 +136,21 @@ namespace Printer_Utility
             }
             finally
             {
-                DeviceManagementDeclarations.SetupDiDestroyDeviceInfoList(deviceInfoSet);
+                SetupApiDeclarations.SetupDiDestroyDeviceInfoList(deviceInfoSet);
             }
             return list.ToArray();
-        }
-
-        private static string GetDevicePath(IntPtr deviceInfoSet, ref DeviceManagementDeclarations.SP_DEVICE_INTERFACE_DATA interfaceData, ref DeviceManagementDeclarations.SP_DEVINFO_DATA devinfoData)
-        {
-            int requiredSize = 0;
-            // The first call only reports the size of SP_DEVICE_INTERFACE_DETAIL_DATA.
-            DeviceManagementDeclarations.SetupDiGetDeviceInterfaceDetail(deviceInfoSet, ref interfaceData, IntPtr.Zero, 0, ref requiredSize, IntPtr.Zero);
-            if (requiredSize <= 0)
-                return null;
-
-            IntPtr buffer = Marshal.AllocHGlobal(requiredSize);
-            try
-            {
-                // cbSize is the size of the fixed part: a DWORD and one WCHAR, padded to 8 bytes
-                // on 64-bit.
-                Marshal.WriteInt32(buffer, (IntPtr.Size == 8) ? 8 : 6);
-                if (!DeviceManagementDeclarations.SetupDiGetDeviceInterfaceDetail(deviceInfoSet, ref interfaceData, buffer, requiredSize, ref requiredSize, ref devinfoData))
-                    return null;
-                return Marshal.PtrToStringUni(IntPtr.Add(buffer, 4));
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(buffer);
-            }
         }
 
         /// <summary>
         /// A string property of the device; for a list (REG_MULTI_SZ) its first entry. Empty when
         /// the device has no such property.
         /// </summary>
-        private static string GetProperty(IntPtr deviceInfoSet, ref DeviceManagementDeclarations.SP_DEVINFO_DATA devinfoData, int property)
+        private static string GetProperty(IntPtr deviceInfoSet, ref SetupApiDeclarations.SP_DEVINFO_DATA infoData, uint property)
         {
-            int dataType;
-            int requiredSize = 0;
-            DeviceManagementDeclarations.SetupDiGetDeviceRegistryProperty(deviceInfoSet, ref devinfoData, property, out dataType, null, 0, ref requiredSize);
-            if (requiredSize <= 0)
+            byte[] buffer = USBConnection.GetProperty(deviceInfoSet, ref infoData, property);
+            if (null == buffer)
                 return "";
-            byte[] buffer = new byte[requiredSize];
-            if (!DeviceManagementDeclarations.SetupDiGetDeviceRegistryProperty(deviceInfoSet, ref devinfoData, property, out dataType, buffer, buffer.Length, ref requiredSize))
-                return "";
-            string value = Encoding.Unicode.GetString(buffer, 0, Math.Min(requiredSize, buffer.Length));
+            string value = Encoding.Unicode.GetString(buffer);
             int end = value.IndexOf('\0');
             return (end < 0) ? value : value.Substring(0, end);
         }
@@ -193,26 +166,13 @@ namespace Printer_Utility
     }
 
     /// <summary>
-    /// The user32 device-notification and SetupAPI declarations that DeviceManagement calls.
+    /// The user32 device-notification declarations that DeviceManagement calls; the SetupAPI ones
+    /// are BarcodePrinter_API's SetupApiDeclarations.
     /// </summary>
     internal sealed class DeviceManagementDeclarations
     {
         internal const int DBT_DEVTYP_DEVICEINTERFACE = 5;
         internal const int DEVICE_NOTIFY_WINDOW_HANDLE = 0;
-
-        internal const int DIGCF_PRESENT = 0x00000002;
-        internal const int DIGCF_DEVICEINTERFACE = 0x00000010;
-
-        /// <summary>
-        /// SetupDiGetDeviceRegistryProperty property codes.
-        /// </summary>
-        internal const int SPDRP_DEVICEDESC = 0x00000000;
-        internal const int SPDRP_HARDWAREID = 0x00000001;
-        internal const int SPDRP_SERVICE = 0x00000004;
-        internal const int SPDRP_MFG = 0x0000000B;
-        internal const int SPDRP_FRIENDLYNAME = 0x0000000C;
-
-        internal static IntPtr INVALID_HANDLE_VALUE = new IntPtr(-1);
 
         /// <summary>
         /// The common start of every WM_DEVICECHANGE broadcast structure.
@@ -239,49 +199,10 @@ namespace Printer_Utility
             public short dbcc_name;
         }
 
-        [StructLayout(LayoutKind.Sequential)]
-        internal struct SP_DEVICE_INTERFACE_DATA
-        {
-            public int cbSize;
-            public Guid InterfaceClassGuid;
-            public int Flags;
-            public IntPtr Reserved;
-        }
-
-        [StructLayout(LayoutKind.Sequential)]
-        internal struct SP_DEVINFO_DATA
-        {
-            public int cbSize;
-            public Guid ClassGuid;
-            public int DevInst;
-            public IntPtr Reserved;
-        }
-
         [DllImport("user32.dll", EntryPoint = "RegisterDeviceNotificationW", SetLastError = true)]
         internal static extern IntPtr RegisterDeviceNotification(IntPtr hRecipient, IntPtr NotificationFilter, int Flags);
 
         [DllImport("user32.dll", SetLastError = true)]
         internal static extern bool UnregisterDeviceNotification(IntPtr Handle);
-
-        [DllImport("setupapi.dll", EntryPoint = "SetupDiGetClassDevsW", CharSet = CharSet.Unicode, SetLastError = true)]
-        internal static extern IntPtr SetupDiGetClassDevs(ref Guid ClassGuid, IntPtr Enumerator, IntPtr hwndParent, int Flags);
-
-        [DllImport("setupapi.dll", SetLastError = true)]
-        internal static extern bool SetupDiEnumDeviceInterfaces(IntPtr DeviceInfoSet, IntPtr DeviceInfoData, ref Guid InterfaceClassGuid, int MemberIndex, ref SP_DEVICE_INTERFACE_DATA DeviceInterfaceData);
-
-        /// <summary>
-        /// Overload for the size query, with no buffer and no SP_DEVINFO_DATA.
-        /// </summary>
-        [DllImport("setupapi.dll", EntryPoint = "SetupDiGetDeviceInterfaceDetailW", CharSet = CharSet.Unicode, SetLastError = true)]
-        internal static extern bool SetupDiGetDeviceInterfaceDetail(IntPtr DeviceInfoSet, ref SP_DEVICE_INTERFACE_DATA DeviceInterfaceData, IntPtr DeviceInterfaceDetailData, int DeviceInterfaceDetailDataSize, ref int RequiredSize, IntPtr DeviceInfoData);
-
-        [DllImport("setupapi.dll", EntryPoint = "SetupDiGetDeviceInterfaceDetailW", CharSet = CharSet.Unicode, SetLastError = true)]
-        internal static extern bool SetupDiGetDeviceInterfaceDetail(IntPtr DeviceInfoSet, ref SP_DEVICE_INTERFACE_DATA DeviceInterfaceData, IntPtr DeviceInterfaceDetailData, int DeviceInterfaceDetailDataSize, ref int RequiredSize, ref SP_DEVINFO_DATA DeviceInfoData);
-
-        [DllImport("setupapi.dll", EntryPoint = "SetupDiGetDeviceRegistryPropertyW", CharSet = CharSet.Unicode, SetLastError = true)]
-        internal static extern bool SetupDiGetDeviceRegistryProperty(IntPtr DeviceInfoSet, ref SP_DEVINFO_DATA DeviceInfoData, int Property, out int PropertyRegDataType, byte[] PropertyBuffer, int PropertyBufferSize, ref int RequiredSize);
-
-        [DllImport("setupapi.dll", SetLastError = true)]
-        internal static extern bool SetupDiDestroyDeviceInfoList(IntPtr DeviceInfoSet);
     }
 }

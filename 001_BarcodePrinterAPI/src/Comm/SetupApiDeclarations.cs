@@ -21,6 +21,9 @@ namespace BarcodePrinter_API.Comm
         /// Properties read with SetupDiGetDeviceRegistryProperty.
         /// </summary>
         internal const uint SPDRP_DEVICEDESC = 0x00000000;
+        internal const uint SPDRP_HARDWAREID = 0x00000001;
+        internal const uint SPDRP_SERVICE = 0x00000004;
+        internal const uint SPDRP_MFG = 0x0000000B;
         internal const uint SPDRP_FRIENDLYNAME = 0x0000000C;
         internal const uint SPDRP_ADDRESS = 0x0000001C;
 

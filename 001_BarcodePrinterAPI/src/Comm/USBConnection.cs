@@ -162,7 +162,7 @@ namespace BarcodePrinter_API.Comm
             }
         }
 
-        private static string GetInterfacePath(IntPtr deviceInfoSet, ref SetupApiDeclarations.SP_DEVICE_INTERFACE_DATA interfaceData, ref SetupApiDeclarations.SP_DEVINFO_DATA infoData)
+        internal static string GetInterfacePath(IntPtr deviceInfoSet, ref SetupApiDeclarations.SP_DEVICE_INTERFACE_DATA interfaceData, ref SetupApiDeclarations.SP_DEVINFO_DATA infoData)
         {
             uint size;
             SetupApiDeclarations.SetupDiGetDeviceInterfaceDetail(deviceInfoSet, ref interfaceData, IntPtr.Zero, 0, out size, ref infoData);
@@ -189,7 +189,7 @@ namespace BarcodePrinter_API.Comm
         /// <summary>
         /// The raw property value, or null when the device does not have it.
         /// </summary>
-        private static byte[] GetProperty(IntPtr deviceInfoSet, ref SetupApiDeclarations.SP_DEVINFO_DATA infoData, uint property)
+        internal static byte[] GetProperty(IntPtr deviceInfoSet, ref SetupApiDeclarations.SP_DEVINFO_DATA infoData, uint property)
         {
             uint type, size;
             SetupApiDeclarations.SetupDiGetDeviceRegistryProperty(deviceInfoSet, ref infoData, property, out type, null, 0, out size);

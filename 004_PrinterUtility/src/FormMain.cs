@@ -103,7 +103,7 @@ namespace Printer_Utility
 		/// <summary>
 		/// Maximum memory buffer for reading
 		/// </summary>
-		public int MaxBufferSize = UnitConverter.KByteToByte(8);
+		public int MaxBufferSize = Common_Method.UnitConverter.KByteToByte(8);
 		/// <summary>
 		/// Read and System.IO.FileStream.Seek timeout in milliseconds
 		/// </summary>

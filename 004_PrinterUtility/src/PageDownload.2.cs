@@ -98,17 +98,17 @@ namespace Printer_Utility
                     sender.SetStyleMarquee(false);
 
                     message = string.Format("Flash: Page Size  = {0} Byte({1} KB)", Atmel_Module.ATMEL_Control.PageSize,
-                        UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.PageSize));
+                        Common_Method.UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.PageSize));
                     Console.WriteLine(message);
                     sender.SetProgress(0, message);
 
                     message = string.Format("Flash: Blcok Size = {0} Byte({1} KB)", Atmel_Module.ATMEL_Control.BlockSize,
-                        UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.BlockSize));
+                        Common_Method.UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.BlockSize));
                     Console.WriteLine(message);
                     sender.SetProgress(0, message);
 
                     message = string.Format("Flash: Disk Size  = {0} Byte({1} MB)", Atmel_Module.ATMEL_Control.DiskSize,
-                        UnitConverter.ByteToMByte(Atmel_Module.ATMEL_Control.DiskSize));
+                        Common_Method.UnitConverter.ByteToMByte(Atmel_Module.ATMEL_Control.DiskSize));
                     Console.WriteLine(message);
                     sender.SetProgress(0, message);
 
@@ -345,17 +345,17 @@ namespace Printer_Utility
                 sender.SetStyleMarquee(false);
 
                 message = string.Format("Flash: Page Size  = {0} Byte({1} KB)", Atmel_Module.ATMEL_Control.PageSize,
-                    UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.PageSize));
+                    Common_Method.UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.PageSize));
                 Console.WriteLine(message);
                 sender.SetProgress(0, message);
 
                 message = string.Format("Flash: Blcok Size = {0} Byte({1} KB)", Atmel_Module.ATMEL_Control.BlockSize,
-                    UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.BlockSize));
+                    Common_Method.UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.BlockSize));
                 Console.WriteLine(message);
                 sender.SetProgress(0, message);
 
                 message = string.Format("Flash: Disk Size  = {0} Byte({1} MB)", Atmel_Module.ATMEL_Control.DiskSize,
-                    UnitConverter.ByteToMByte(Atmel_Module.ATMEL_Control.DiskSize));
+                    Common_Method.UnitConverter.ByteToMByte(Atmel_Module.ATMEL_Control.DiskSize));
                 Console.WriteLine(message);
                 sender.SetProgress(0, message);
                 #endregion
@@ -456,17 +456,17 @@ namespace Printer_Utility
                 sender.SetStyleMarquee(false);
 
                 message = string.Format("Flash: Page Size  = {0} Byte({1} KB)", Atmel_Module.ATMEL_Control.PageSize,
-                    UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.PageSize));
+                    Common_Method.UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.PageSize));
                 Console.WriteLine(message);
                 sender.SetProgress(0, message);
 
                 message = string.Format("Flash: Blcok Size = {0} Byte({1} KB)", Atmel_Module.ATMEL_Control.BlockSize,
-                    UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.BlockSize));
+                    Common_Method.UnitConverter.ByteToKByte(Atmel_Module.ATMEL_Control.BlockSize));
                 Console.WriteLine(message);
                 sender.SetProgress(0, message);
 
                 message = string.Format("Flash: Disk Size  = {0} Byte({1} MB)", Atmel_Module.ATMEL_Control.DiskSize,
-                    UnitConverter.ByteToMByte(Atmel_Module.ATMEL_Control.DiskSize));
+                    Common_Method.UnitConverter.ByteToMByte(Atmel_Module.ATMEL_Control.DiskSize));
                 Console.WriteLine(message);
                 sender.SetProgress(0, message);
                 #endregion

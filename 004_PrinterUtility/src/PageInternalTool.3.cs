@@ -266,8 +266,8 @@ namespace Printer_Utility
         {
             // Caps are set before the saved values are loaded. NumericUpDown throws
             // ArgumentOutOfRangeException for a Value above Maximum.
-            numericUpDown_Storage_TotalSize.Maximum = (decimal)UnitConverter.GByteToByte((int)1);
-            numericUpDown_Storage_BlockSize.Maximum = (decimal)UnitConverter.MByteToByte((int)1);
+            numericUpDown_Storage_TotalSize.Maximum = (decimal)Common_Method.UnitConverter.GByteToByte((int)1);
+            numericUpDown_Storage_BlockSize.Maximum = (decimal)Common_Method.UnitConverter.MByteToByte((int)1);
             comboBox_Storage_NumberSystem.SelectedIndex = paraValue.InternalTool_Storage_NumberSystemIndex;
             comboBox_Storage_Type.SelectedIndex = paraValue.InternalTool_Storage_TypeIndex;
             comboBox_Storage_Function.SelectedIndex = paraValue.InternalTool_Storage_FunctionIndex;

@@ -16,7 +16,7 @@ namespace Printer_Utility
     public partial class PageInternalTool : PageBase
     {
         public int LineByte = 16;
-        public int MaxBuffSize = UnitConverter.MByteToByte(2);
+        public int MaxBuffSize = Common_Method.UnitConverter.MByteToByte(2);
 
         /// <summary>
         /// This is the starting value used by the authentication tab.
@@ -35,9 +35,9 @@ namespace Printer_Utility
         /// These are the default sizes: 16 MB of flash in 128 KB blocks, and 64 KB of EEPROM that
         /// is byte-addressable.
         /// </summary>
-        private int mflashsize = UnitConverter.MByteToByte(16);
-        private int mflashblocksize = UnitConverter.KByteToByte(128);
-        private int meepromsize = UnitConverter.KByteToByte(64);
+        private int mflashsize = Common_Method.UnitConverter.MByteToByte(16);
+        private int mflashblocksize = Common_Method.UnitConverter.KByteToByte(128);
+        private int meepromsize = Common_Method.UnitConverter.KByteToByte(64);
         private int meepromblocksize = 1;
 
         // Flexiable one.

@@ -507,7 +507,7 @@ namespace Printer_Utility
             // The smallest block and the step are both the read buffer size in KB. This is what
             // the Debug.Assert in CallBack_CommandSend checks. For a buffer that converts to 4,
             // the upper limit is 2048 / 4 × 4 = 2048.
-            numericUpDown_Command_Blocksize.Minimum = (decimal)UnitConverter.ByteToKByte((uint)parentForm.MaxBufferSize);
+            numericUpDown_Command_Blocksize.Minimum = (decimal)Common_Method.UnitConverter.ByteToKByte((uint)parentForm.MaxBufferSize);
             numericUpDown_Command_Blocksize.Increment = numericUpDown_Command_Blocksize.Minimum;
             numericUpDown_Command_Blocksize.Maximum = (new decimal(2048) / numericUpDown_Command_Blocksize.Minimum) * numericUpDown_Command_Blocksize.Minimum;
             if (numericUpDown_Command_Blocksize.Minimum > paraValue.Test_Command_Blocksize || paraValue.Test_Command_Blocksize > numericUpDown_Command_Blocksize.Maximum)
@@ -867,7 +867,7 @@ namespace Printer_Utility
                             // The read buffer must be exactly one block-size Increment, converted
                             // from KB to bytes. Each file write therefore sends at most one
                             // Increment.
-                            Debug.Assert(readBuffer.Length == UnitConverter.KByteToByte((Int32)numericUpDown_Command_Blocksize.Increment));
+                            Debug.Assert(readBuffer.Length == Common_Method.UnitConverter.KByteToByte((Int32)numericUpDown_Command_Blocksize.Increment));
                             myForm.CurrentStream = new FileStream(source, FileMode.Open, FileAccess.Read, FileShare.Read, 2048, false);
                             fs = myForm.CurrentStream;
                             totalLength = 0;
@@ -901,7 +901,7 @@ namespace Printer_Utility
                                     // rather than carried over, so each block count starts from
                                     // zero.
                                     sendLength += currentReadCount;
-                                    if (sendLength >= UnitConverter.KByteToByte((int)numericUpDown_Command_Blocksize.Value))
+                                    if (sendLength >= Common_Method.UnitConverter.KByteToByte((int)numericUpDown_Command_Blocksize.Value))
                                     {
                                         Thread.Sleep((int)numericUpDown_Command_SleepTime_Blocksize.Value);
                                         sendLength = 0;

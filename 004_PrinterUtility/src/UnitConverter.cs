@@ -89,21 +89,5 @@ namespace Printer_Utility {
         public static decimal Inch0_01ToInch(decimal value) {
             return ((((decimal)(value))) / 100);
         }
-        // Byte sizes count in powers of 1024: KByteToByte(8) is 8192, ByteToKByte(512) is 0.5.
-        public static int KByteToByte(int value) {
-            return value * 1024;
-        }
-        public static int MByteToByte(int value) {
-            return value * 1024 * 1024;
-        }
-        public static int GByteToByte(int value) {
-            return value * 1024 * 1024 * 1024;
-        }
-        public static decimal ByteToKByte(decimal value) {
-            return value / 1024;
-        }
-        public static decimal ByteToMByte(decimal value) {
-            return value / (1024 * 1024);
-        }
     }
 }

@@ -133,12 +133,12 @@ namespace Printer_Utility.Tests
         {
             Assert.Equal(300m, UnitConverter.MMToDots(25.4m, 300));
             Assert.Equal(25.4m, UnitConverter.DotsToMM(300m, 300));
-            Assert.Equal(1m, UnitConverter.MMToInch(UnitConverter.InchToMM(1m)));
-            Assert.Equal(2m, UnitConverter.DotsToInch(UnitConverter.InchToDots(2m, 203), 203));
-            Assert.Equal(12.5m, UnitConverter.MM0_1ToMM(UnitConverter.MMToMM0_1(12.5m)));
-            Assert.Equal(2m, UnitConverter.ByteToKByte(2048u));
-            Assert.Equal(3 * 1024 * 1024, UnitConverter.MByteToByte(3));
-            Assert.Equal(4L * 1024 * 1024 * 1024, UnitConverter.GByteToByte(4));
+            Assert.Equal(1m, Common_Method.UnitConverter.MMToInch(Common_Method.UnitConverter.InchToMM(1m)));
+            Assert.Equal(2m, Common_Method.UnitConverter.DotsToInch(Common_Method.UnitConverter.InchToDots(2m, 203), 203));
+            Assert.Equal(12.5m, Common_Method.UnitConverter.MM0_1ToMM(Common_Method.UnitConverter.MMToMM0_1(12.5m)));
+            Assert.Equal(2m, Common_Method.UnitConverter.ByteToKByte(2048u));
+            Assert.Equal(3 * 1024 * 1024, Common_Method.UnitConverter.MByteToByte(3));
+            Assert.Equal(4L * 1024 * 1024 * 1024, Common_Method.UnitConverter.GByteToByte(4));
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-#if PRINTER_UTILITY
 using System;
 using System.Drawing;
 using System.IO;
@@ -123,4 +122,3 @@ namespace Printer_Utility.Tests
         }
     }
 }
-#endif

@@ -51,6 +51,8 @@ namespace Common_Method
         /// </summary>
         public void SetProgress(int value, string message) { UI(() => { SetBar(value); AddLine(message); }); }
 
+        public void SetProgress(int value) { UI(() => SetBar(value)); }
+
         public void SetProgress(long current, long total) { UI(() => SetBar(total == 0 ? 100 : (int)(current * 100 / total))); }
 
         public void SetErrorProgress(string message)

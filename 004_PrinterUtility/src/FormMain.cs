@@ -15,6 +15,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BarcodePrinter_API;
+using CheckAndUpdate;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {
@@ -144,6 +146,8 @@ namespace Printer_Utility
 		private PageSearch pageSearch;
 		private PageFont pageFont;
 		private PageTest pageTest;
+		private PageInternalTool pageInternalTool;
+		private PageSNMP pageSNMP;
 		private List< Control > pageSelectList = new List<Control>();
 		#endregion
 		#endregion
@@ -1949,6 +1953,22 @@ namespace Printer_Utility
 			};
 			listView_Main.Items.Add(item);
 
+			item = new ListViewItem()
+			{
+				Text = GetResourceString.GetString("TITLE_INTERNAL_TOOL"),
+				Group = listView_Main.Groups[Constant.strNavigationPane[1]],
+				ImageIndex = 8,
+			};
+			listView_Main.Items.Add(item);
+
+			item = new ListViewItem()
+			{
+				Text = GetResourceString.GetString("TITLE_SNMP"),
+				Group = listView_Main.Groups[Constant.strNavigationPane[1]],
+				ImageIndex = 8,
+			};
+			listView_Main.Items.Add(item);
+
 
 		}
 		#endregion
@@ -1995,6 +2015,16 @@ namespace Printer_Utility
 			this.pageTest.Dock = DockStyle.Fill;
 			this.pageTest.Visible = false;
 			this.pageSelectList.Add(this.pageTest);
+
+			this.pageInternalTool = new PageInternalTool(this);
+			this.pageInternalTool.Dock = DockStyle.Fill;
+			this.pageInternalTool.Visible = false;
+			this.pageSelectList.Add(this.pageInternalTool);
+
+			this.pageSNMP = new PageSNMP(this);
+			this.pageSNMP.Dock = DockStyle.Fill;
+			this.pageSNMP.Visible = false;
+			this.pageSelectList.Add(this.pageSNMP);
 
 			this.splitContainer_leftright.Panel2.Controls.AddRange(this.pageSelectList.ToArray());
 
@@ -2056,7 +2086,7 @@ namespace Printer_Utility
 				else
 				{
 					//startup version check
-					CheckVersion.CheckNewVersion(false, "https://updates.example/docfile/software/PrinterTool.xml", AssemblyTitle, AssemblyVersion);
+					CheckVersion.CheckNewVersion(false, Properties.Settings.Default.UpdateURL, AssemblyTitle, AssemblyVersion);
 				}
 				#endregion
 			}
@@ -2570,7 +2600,7 @@ namespace Printer_Utility
 		/// <param name="e"></param>
 		private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			CheckVersion.CheckNewVersion(true, "https://updates.example/docfile/software/PrinterTool.xml", this.AssemblyTitle, this.AssemblyVersion);
+			CheckVersion.CheckNewVersion(true, Properties.Settings.Default.UpdateURL, this.AssemblyTitle, this.AssemblyVersion);
 		}
 
 		/// <summary>

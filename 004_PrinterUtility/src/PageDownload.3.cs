@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 
 using BarcodePrinter_API.Comm;
+using static Printer_Utility.Constant;
 
 namespace Printer_Utility
 {
@@ -1047,8 +1048,8 @@ namespace Printer_Utility
                 if (item.Name == strAtmelGroupName)
                 {
                     magic = item.Magic;
-                    arch = item.Arch;
-                    type = item.Type;
+                    arch = (byte)item.Arch;
+                    type = (byte)item.Type;
                     break;
                 }
             }

@@ -771,7 +771,7 @@ namespace Printer_Utility
                         ////Create to new interface
                         connection =
                         parentForm.CreateInterface(true, true, true, ref startPortListIndex,
-                        para.Menu_ReadTimeout, para.Menu_WriteTimeout, atmelBin: Atmel_Module.ATMEL_Control.IsBreakPointMode());
+                        para.Menu_ReadTimeout, para.Menu_WriteTimeout, showException: Atmel_Module.ATMEL_Control.IsBreakPointMode());
                     }
                     catch (Exception ex)
                     {
@@ -849,7 +849,7 @@ namespace Printer_Utility
                             // If no friendly name matched, newDevice keeps its last value, so
                             // CreateInterface is called with an empty path. The catch treats any
                             // failure here as "not found yet" and tries again on the next tick.
-                            connection = myForm.CreateInterface(tmpString, newDevice, rTimeout, wTimeout, show: false);
+                            connection = myForm.CreateInterface(tmpString, newDevice, rTimeout, wTimeout, showException: false);
                         }
                         catch
                         {

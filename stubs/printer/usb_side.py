@@ -19,6 +19,7 @@ Files, in $PRINTER_STUB_DIR or /tmp/printer-stub (removed when it stops):
 """
 import argparse, os, socket, sys, threading, time
 
+sys.dont_write_bytecode = True  # no __pycache__ next to the stand-in
 import printer
 import samba
 

@@ -161,16 +161,21 @@ static void init_cond(void)
 	pthread_cond_init(&changed, &attr);
 }
 
-/* Caller holds the lock. */
-static HANDLE add_object(struct object *o)
+/* Puts o in the table; NULL, with ERROR_NOT_ENOUGH_MEMORY, when o is NULL or the table is full. */
+static HANDLE new_handle(struct object *o)
 {
-	for (int i = 0; i < MAX_HANDLES; i++) {
+	HANDLE h = NULL;
+	pthread_mutex_lock(&lock);
+	for (int i = 0; o && !h && i < MAX_HANDLES; i++) {
 		if (!table[i]) {
 			table[i] = o;
-			return (HANDLE)(uintptr_t)(HANDLE_BASE + 4 * i);
+			h = (HANDLE)(uintptr_t)(HANDLE_BASE + 4 * i);
 		}
 	}
-	return NULL;
+	pthread_mutex_unlock(&lock);
+	if (!h)
+		last_error = ERROR_NOT_ENOUGH_MEMORY;
+	return h;
 }
 
 static int slot_of(HANDLE h)
@@ -187,6 +192,19 @@ static struct object *get_object(HANDLE h, enum kind kind)
 	int i = slot_of(h);
 	struct object *o = i < 0 ? NULL : table[i];
 	return (o && o->kind == kind) ? o : NULL;
+}
+
+/* Takes h out of the table; NULL, with ERROR_INVALID_HANDLE, unless it is an object of this kind. */
+static struct object *take_object(HANDLE h, enum kind kind)
+{
+	pthread_mutex_lock(&lock);
+	struct object *o = get_object(h, kind);
+	if (o)
+		table[slot_of(h)] = NULL;
+	pthread_mutex_unlock(&lock);
+	if (!o)
+		last_error = ERROR_INVALID_HANDLE;
+	return o;
 }
 
 /* Waits on the shared condition until deadline (NULL: without limit); 0 when it passed. */
@@ -219,18 +237,14 @@ static HANDLE create_event(BOOL manual, BOOL initial)
 {
 	pthread_once(&once, init_cond);
 	struct object *o = calloc(1, sizeof *o);
-	if (!o)
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, NULL);
-	o->kind = K_EVENT;
-	o->manual = manual != 0;
-	o->signaled = initial != 0;
-	pthread_mutex_lock(&lock);
-	HANDLE h = add_object(o);
-	pthread_mutex_unlock(&lock);
-	if (!h) {
-		free(o);
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, NULL);
+	if (o) {
+		o->kind = K_EVENT;
+		o->manual = manual != 0;
+		o->signaled = initial != 0;
 	}
+	HANDLE h = new_handle(o);
+	if (!h)
+		free(o);
 	RETURN(h);
 }
 
@@ -518,19 +532,15 @@ EXPORT HANDLE CreateFile(const char *name, DWORD access, DWORD share, void *sa, 
 	if (fd < 0)
 		FAIL(ERROR_FILE_NOT_FOUND, INVALID_HANDLE_VALUE);
 	struct object *o = calloc(1, sizeof *o);
-	if (!o) {
-		close(fd);
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, INVALID_HANDLE_VALUE);
+	if (o) {
+		o->kind = K_FILE;
+		o->fd = fd;
 	}
-	o->kind = K_FILE;
-	o->fd = fd;
-	pthread_mutex_lock(&lock);
-	HANDLE h = add_object(o);
-	pthread_mutex_unlock(&lock);
+	HANDLE h = new_handle(o);
 	if (!h) {
 		close(fd);
 		free(o);
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, INVALID_HANDLE_VALUE);
+		RETURN(INVALID_HANDLE_VALUE);
 	}
 	RETURN(h);
 }
@@ -787,18 +797,17 @@ EXPORT HANDLE SetupDiGetClassDevsW(const GUID *class_guid, const WCHAR *enumerat
 	if (!class_guid)
 		FAIL(ERROR_INVALID_PARAMETER, INVALID_HANDLE_VALUE);
 	struct object *o = calloc(1, sizeof *o);
-	if (!o)
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, INVALID_HANDLE_VALUE);
-	guid_text(class_guid, want);
-	o->kind = K_DEVINFO;
-	o->count = (flags & DIGCF_DEVICEINTERFACE) ? list_devices(want, &o->devices) : 0;
-	pthread_mutex_lock(&lock);
-	HANDLE h = add_object(o);
-	pthread_mutex_unlock(&lock);
+	if (o) {
+		guid_text(class_guid, want);
+		o->kind = K_DEVINFO;
+		o->count = (flags & DIGCF_DEVICEINTERFACE) ? list_devices(want, &o->devices) : 0;
+	}
+	HANDLE h = new_handle(o);
 	if (!h) {
-		free(o->devices);
+		if (o)
+			free(o->devices);
 		free(o);
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, INVALID_HANDLE_VALUE);
+		RETURN(INVALID_HANDLE_VALUE);
 	}
 	RETURN(h);
 }
@@ -920,14 +929,9 @@ EXPORT BOOL SetupDiGetDeviceRegistryPropertyW(HANDLE set, SP_DEVINFO_DATA *devin
 
 EXPORT BOOL SetupDiDestroyDeviceInfoList(HANDLE set)
 {
-	pthread_mutex_lock(&lock);
-	int i = slot_of(set);
-	struct object *o = get_object(set, K_DEVINFO);
-	if (o)
-		table[i] = NULL;
-	pthread_mutex_unlock(&lock);
+	struct object *o = take_object(set, K_DEVINFO);
 	if (!o)
-		FAIL(ERROR_INVALID_HANDLE, FALSE);
+		RETURN(FALSE);
 	free(o->devices);
 	free(o);
 	RETURN(TRUE);
@@ -943,29 +947,19 @@ EXPORT HANDLE RegisterDeviceNotificationW(HANDLE recipient, const void *filter, 
 	if (!recipient || !filter)
 		FAIL(ERROR_INVALID_PARAMETER, NULL);
 	struct object *o = calloc(1, sizeof *o);
-	if (!o)
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, NULL);
-	o->kind = K_NOTIFY;
-	pthread_mutex_lock(&lock);
-	HANDLE h = add_object(o);
-	pthread_mutex_unlock(&lock);
-	if (!h) {
+	if (o)
+		o->kind = K_NOTIFY;
+	HANDLE h = new_handle(o);
+	if (!h)
 		free(o);
-		FAIL(ERROR_NOT_ENOUGH_MEMORY, NULL);
-	}
 	RETURN(h);
 }
 
 EXPORT BOOL UnregisterDeviceNotification(HANDLE h)
 {
-	pthread_mutex_lock(&lock);
-	int i = slot_of(h);
-	struct object *o = get_object(h, K_NOTIFY);
-	if (o)
-		table[i] = NULL;
-	pthread_mutex_unlock(&lock);
+	struct object *o = take_object(h, K_NOTIFY);
 	if (!o)
-		FAIL(ERROR_INVALID_HANDLE, FALSE);
+		RETURN(FALSE);
 	free(o);
 	RETURN(TRUE);
 }

@@ -1,0 +1,57 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Printer_Utility.Tests
+{
+    /// <summary>
+    /// Starts stubs/printer/printer.py (the stand-in label printer) on a free loopback port for one test
+    /// and stops it on Dispose. Log holds every command it received.
+    /// </summary>
+    public sealed class StandInPrinter : IDisposable
+    {
+        public static readonly string RepoRoot = FindRepoRoot();
+        public readonly int Port;
+        public readonly string LogPath = Path.GetTempFileName();
+        readonly Process process;
+
+        public StandInPrinter(params string[] options)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var info = new ProcessStartInfo("python3",
+                string.Format("\"{0}\" --port {1} --snmp-port 0 --log \"{2}\" {3}",
+                    Path.Combine(RepoRoot, "stubs", "printer", "printer.py"), Port, LogPath, string.Join(" ", options)))
+            { UseShellExecute = false, CreateNoWindow = true };
+            process = Process.Start(info);
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new TimeoutException("the stand-in printer did not start");
+        }
+
+        public string Log { get { return File.ReadAllText(LogPath); } }
+
+        public void Dispose()
+        {
+            if (!process.HasExited) process.Kill();
+            process.WaitForExit(5000);
+            File.Delete(LogPath);
+        }
+
+        static string FindRepoRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "PrinterUtility.sln")))
+                dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+    }
+}

@@ -266,8 +266,8 @@ namespace Printer_Utility
         {
             // Caps are set before the saved values are loaded. NumericUpDown throws
             // ArgumentOutOfRangeException for a Value above Maximum.
-            numericUpDown_Storage_TotalSize.Maximum = (decimal)UnitConverter.GByteToByte((int)1);
-            numericUpDown_Storage_BlockSize.Maximum = (decimal)UnitConverter.MByteToByte((int)1);
+            numericUpDown_Storage_TotalSize.Maximum = (decimal)Common_Method.UnitConverter.GByteToByte((int)1);
+            numericUpDown_Storage_BlockSize.Maximum = (decimal)Common_Method.UnitConverter.MByteToByte((int)1);
             comboBox_Storage_NumberSystem.SelectedIndex = paraValue.InternalTool_Storage_NumberSystemIndex;
             comboBox_Storage_Type.SelectedIndex = paraValue.InternalTool_Storage_TypeIndex;
             comboBox_Storage_Function.SelectedIndex = paraValue.InternalTool_Storage_FunctionIndex;
@@ -771,7 +771,7 @@ namespace Printer_Utility
                         ////Create to new interface
                         connection =
                         parentForm.CreateInterface(true, true, true, ref startPortListIndex,
-                        para.Menu_ReadTimeout, para.Menu_WriteTimeout, atmelBin: Atmel_Module.ATMEL_Control.IsBreakPointMode());
+                        para.Menu_ReadTimeout, para.Menu_WriteTimeout, showException: Atmel_Module.ATMEL_Control.IsBreakPointMode());
                     }
                     catch (Exception ex)
                     {
@@ -849,7 +849,7 @@ namespace Printer_Utility
                             // If no friendly name matched, newDevice keeps its last value, so
                             // CreateInterface is called with an empty path. The catch treats any
                             // failure here as "not found yet" and tries again on the next tick.
-                            connection = myForm.CreateInterface(tmpString, newDevice, rTimeout, wTimeout, show: false);
+                            connection = myForm.CreateInterface(tmpString, newDevice, rTimeout, wTimeout, showException: false);
                         }
                         catch
                         {

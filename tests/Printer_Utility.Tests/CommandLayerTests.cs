@@ -1,5 +1,3 @@
-// Built once the test project references 004 and defines PRINTER_UTILITY (as FontTests.cs).
-#if PRINTER_UTILITY
 using System.Collections.Generic;
 using Xunit;
 
@@ -82,4 +80,3 @@ namespace Printer_Utility.Tests
         }
     }
 }
-#endif

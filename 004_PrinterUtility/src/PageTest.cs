@@ -797,7 +797,7 @@ namespace Printer_Utility
                         // "{0}" is passed in as the second argument so strFormat keeps an open
                         // slot. Later lines fill it with the file name, the round or the command
                         // label.
-                        strFormat = string.Format(strFile, myForm.ConverProgressInfo(counter), "{0}");
+                        strFormat = string.Format(strFile, myForm.ConverProgressInfo(counter), "{0}", myPage.numericUpDown_Command_RoundTimes.Value);
                         errorString = string.Format(strFormat, GetResourceString.GetString("MSG_COMMAND"));
                         connection = myForm.CreateInterface(false, false, false, ref counter,
                         myForm.setting.AppInfo.Menu_ReadTimeout, myForm.setting.AppInfo.Menu_WriteTimeout, false);

@@ -494,6 +494,10 @@ namespace Printer_Utility
             {
                 AddItemToListView("tabPage_Status", d);
             }
+            // Windows raises ItemChecked for each added item, and the handler then checks the
+            // first one; Mono does not, so the first item is checked here the same way.
+            if (0 == listView_Status.CheckedItems.Count)
+                listView_Status.Items[0].Checked = true;
             listView_Status.EndUpdate();
         }
         private void SaveSetting_Status()

@@ -102,6 +102,8 @@ namespace Printer_Utility
         {
             ChangePage(parentForm.EmulationValue);
             LoadSetting();
+            SetButtonStatus(true);
+            SetButtonLog(true);
         }
         /// <summary>
         /// Removes every tab whose page entry has Visible false. Pages are only removed here, never

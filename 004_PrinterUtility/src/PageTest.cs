@@ -935,7 +935,7 @@ namespace Printer_Utility
                                     _response = myForm.GetResponse(connection, Constant.strTaskStatus, true);
                                     Console.WriteLine("Send: <ESC><ESC>img C");
                                     _taskName = "\x1b\x1bimg C";
-                                    _responseSum = myForm.GetResponse(connection, _taskName + Environment.NewLine, true);
+                                    _responseSum = myForm.GetResponse(connection, _taskName + "\r\n", true);
                                     // The reply is split on commas. The count is used only if the
                                     // first field echoes the command exactly. The second field is
                                     // read as hex, so "1A" gives 26 images.

@@ -238,13 +238,13 @@ namespace Printer_Utility
                 switch (comboBox_MediaCalibration.SelectedIndex)
                 {
                     case 0:
-                        // Index 0 uses a literal CR LF; the others use Environment.NewLine, which
-                        // is also CR LF on Windows.
+                        // Every command line ends in CR LF; Environment.NewLine would give a
+                        // bare LF under Mono on Linux.
                         srcb += "\x1b\x1bmc\x0d\x0a";
                         break;
                     case 1:
                     case 2:
-                        srcb += "\x1b\x1bsc " + comboBox_MediaCalibration.SelectedIndex.ToString() + Environment.NewLine;
+                        srcb += "\x1b\x1bsc " + comboBox_MediaCalibration.SelectedIndex.ToString() + "\r\n";
                         break;
                     default:
                         MessageBox.Show(GetResourceString.GetString("MSG_NO_THIS_ITEM"), GetResourceString.GetString("MSG_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -255,7 +255,7 @@ namespace Printer_Utility
             {
                 // The length goes out as ten times the control value, truncated: 12.5 sends "rsc
                 // 125".
-                srcb += "\x1b\x1brsc " + ((int)UnitConverter.MMToMM0_1(numericUpDown_Ribbon_Length.Value)).ToString() + Environment.NewLine;
+                srcb += "\x1b\x1brsc " + ((int)UnitConverter.MMToMM0_1(numericUpDown_Ribbon_Length.Value)).ToString() + "\r\n";
             }
             if (radioButton_SensorOffsetUser.Checked)
             {
@@ -283,11 +283,11 @@ namespace Printer_Utility
             {
                 // The selected index is sent as the middle argument, e.g. index 2 sends "objdelete
                 // 0 2 0".
-                srcb += "\x1b\x1bobjdelete 0 " + comboBox_ClearStorage.SelectedIndex.ToString() + " 0" + Environment.NewLine;
+                srcb += "\x1b\x1bobjdelete 0 " + comboBox_ClearStorage.SelectedIndex.ToString() + " 0" + "\r\n";
             }
             if (radioButton_CutAction.Checked)
             {
-                srcb += "\u001b\u001bcut " + comboBox_CutAction.SelectedIndex.ToString() + Environment.NewLine;
+                srcb += "\u001b\u001bcut " + comboBox_CutAction.SelectedIndex.ToString() + "\r\n";
             }
             if (radioButton_Tracking.Checked)
             {
@@ -307,7 +307,7 @@ namespace Printer_Utility
             }
             if (radioButton_HexDump.Checked)
             {
-                srcb += "\x1b\x1bHexDump" + Environment.NewLine;
+                srcb += "\x1b\x1bHexDump" + "\r\n";
             }
             if (radioButton_WinUSB.Checked)
             {

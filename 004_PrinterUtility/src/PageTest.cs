@@ -832,9 +832,10 @@ namespace Printer_Utility
                         {
                             // With picture saving on, each round gets its own folder under the
                             // save path. For example, round 1 gives "<SavePath>\00000001" and
-                            // round 12 gives "<SavePath>\00000012".
-                            fnnameWithFolderWithoutExtension = string.Format("{0}\\{1:00000000}",
-                                myPage.textBox_Command_SavePath.Text, (roundTimes + 1));
+                            // round 12 gives "<SavePath>\00000012". The path separator is the
+                            // platform's: GDI+ saves the pictures under this name as it is.
+                            fnnameWithFolderWithoutExtension = Path.Combine(myPage.textBox_Command_SavePath.Text,
+                                string.Format("{0:00000000}", (roundTimes + 1)));
                             Directory.CreateDirectory(fnnameWithFolderWithoutExtension);
                             sender.SetProgress(0, "Create Folder : " + Path.GetFileName(fnnameWithFolderWithoutExtension));
                         }

@@ -85,6 +85,13 @@ class Printer:
                       0: "9600", 1: "8", 2: "0", 3: "1", 4: "0",
                       3100: "1", 3101: "0000", 3102: "BT PRINTER", 3103: "00A0B0C0D0E0", 60: "0",
                       3000: a.serial, 3001: a.serial, 3002: "00A0B0C0D0E1"}
+        # PageParameter's defaults (XML.Init) in the units its Get reads: PPLZ speed 161, darkness 181,
+        # label width 100 (0.01 mm) and height 101 (0.1 mm), clock 2010 in the form its Send writes;
+        # LAN Client ID 2101 and IPv6 interface ID 2111; a WLAN model 200 whose channel 2208 is 11 and
+        # whose keys and codes are empty until set.
+        self.table.update({161: "6", 181: "16", 100: "10160", 101: "100",
+                           2010: time.strftime("%Y/%m/%d %H:%M:%S"), 2101: "F" * 32, 2111: "0000:0000:0000:0000",
+                           200: "1", 2208: "11", 2211: "", 2212: "", 2213: "", 2214: "", 2215: "", 2217: "", 2222: ""})
         for p in a.param:
             k, _, v = p.partition("=")
             self.table[int(k)] = v

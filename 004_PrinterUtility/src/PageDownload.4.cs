@@ -85,8 +85,8 @@ namespace Printer_Utility
             IDataObject dataObject = Clipboard.GetDataObject();
             this.pastePathToolStripMenuItem.Visible = ((this.Item_PastePath & contextMenuStripFlag) > 0U);
             // Visibility follows the tab flag, but paste is enabled only when the clipboard holds
-            // a file drop list.
-            this.pastePathToolStripMenuItem.Enabled = dataObject.GetDataPresent(DataFormats.FileDrop);
+            // a file drop list (an empty clipboard gives no data object under Mono).
+            this.pastePathToolStripMenuItem.Enabled = dataObject != null && dataObject.GetDataPresent(DataFormats.FileDrop);
             ListView listView = this.GetListViewObject(key);
             this.copyFullPathToolStripMenuItem.Visible = ((this.Item_CopyFullPath & contextMenuStripFlag) > 0U);
             // Copy and open need a selection; with none they stay disabled, since SetText rejects

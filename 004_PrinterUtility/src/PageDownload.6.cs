@@ -542,7 +542,7 @@ namespace Printer_Utility
         {
             ListView listView = GetListViewObject(tabControl_Download.SelectedTab.Name);
             IDataObject data = Clipboard.GetDataObject();
-            if (null != listView && data.GetDataPresent(DataFormats.FileDrop))
+            if (null != listView && null != data && data.GetDataPresent(DataFormats.FileDrop))
             {
                 AddFiles(listView, (string[])data.GetData(DataFormats.FileDrop));
             }

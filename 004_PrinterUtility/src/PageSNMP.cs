@@ -542,7 +542,7 @@ namespace Printer_Utility
 					GetClick = null, //Not Necessary for SNMP
 					StopClick = null, //Not Necessary for SNMP
 					ClearClick = null, //Not Necessary for SNMP
-					ListViewObj = null, //Not Necessary for SNMP
+					ListViewObj = listView_General, // Delete finds the list through GetListViewObject
 					Filter = null, //Not Necessary for SNMP
 					ItemFlag = 0
 				},	
@@ -761,9 +761,10 @@ namespace Printer_Utility
 		private void searchToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			OctetString strCommunity = new OctetString(comboBox_Community.Text);
-			// The request is broadcast on the agent port 161 from every local IPv4 address. IPv6
-			// addresses are skipped because they have no broadcast.
-			IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, 161);
+			// The request goes to the agent port 161 of the SNMPSearchAddress setting (the broadcast
+			// address by default) from every local IPv4 address. IPv6 addresses are skipped because
+			// they have no broadcast.
+			IPEndPoint ep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SNMPSearchAddress), 161);
 			OID oidDeviceModel = new OID(Printer_Utility.Constant.sysObjectID);
 			Variable variableDeviceModel = new Variable(oidDeviceModel);
 

@@ -781,7 +781,7 @@ namespace Printer_Utility
                 sender.SetProgress(0, CombineString.StartMessageForProgressBar(strMessage));
 
                 OctetString community = new OctetString(Constant.strCommunity);
-                IPEndPoint endpoint = new IPEndPoint(IPAddress.Broadcast, 161);
+                IPEndPoint endpoint = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SNMPSearchAddress), 161);
                 Variable variable = new Variable(new ObjectIdentifier(Constant.sysObjectID));
 
                 // Emptied before any discoverer starts, so agents queued by an earlier search are

@@ -473,6 +473,7 @@ def snmp_mib(a):
     for s in ("4.1.1.0", "4.1.2.0", "4.1.21.0", "4.1.9.0", "4.1.19.0", "4.1.3.0", "4.1.4.0", "4.1.5.0",
               "4.1.6.0", "4.1.7.0", "4.2.1.0", "4.2.2.0", "4.2.3.0", "4.2.8.0"):
         mib[v(s)] = ("int", 0)
+    mib[v("4.1.21.0")] = ("int", 176)  # Euro code: PageSNMP's box takes 32..255 only
     if a.port:  # tcpConnTable row of the listening socket: state, local address/port, remote address/port
         idx = "%s.%d.0.0.0.0.0" % (a.host, a.port)
         for col, val in ((1, ("int", 2)), (2, ("ip", a.host)), (3, ("int", a.port)), (4, ("ip", "0.0.0.0")), (5, ("int", 0))):

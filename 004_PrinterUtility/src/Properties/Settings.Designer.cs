@@ -22,5 +22,14 @@ namespace Printer_Utility.Properties {
                 return ((string)(this["UpdateURL"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string SNMPSearchAddress {
+            get {
+                return ((string)(this["SNMPSearchAddress"]));
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ and an SNMP v1 agent on UDP.
 WIRE FORM (what a command looks like on the wire; ArgCommand must produce this):
   ESC A r g            (1B 41 72 67) opens a command block; accepted and ignored.
   ESC ESC exit CR LF   closes it; accepted and ignored.
-  ESC ESC <word> [args] CR LF   one command. A command line also ends at the next ESC
+  ESC ESC <word> [args] CR LF   one command (a bare LF ends it too). It also ends at the next ESC
                        ("ESC ESC img D" + "ESC ESC exit CR LF" is two commands).
   Anything else is raw print/firmware data (a "job"); "~HQES" inside raw data is answered.
   setnvrr <count> <id>;<id>;...          e.g. ESC ESC setnvrr 1 33; CR LF
@@ -153,7 +153,7 @@ class Session:
                 m = re.match(rb"\x1b\x1b[A-Za-z]\w*", b)
                 if m and m.end() == len(b):
                     break  # the word may go on
-                if m and b[m.end()] in b" \r\x1b":  # a command word; anything else is raw data
+                if m and b[m.end()] in b" \r\n\x1b":  # a command word; anything else is raw data
                     self.job_end()
                     n = self.command(out)
                     if n == 0:
@@ -178,7 +178,9 @@ class Session:
     def command(self, out):
         """Handles the command at the start of buf. Returns the bytes used, or 0 if incomplete."""
         b = self.buf
-        ends = [i for i in (b.find(b"\r\n", 2), b.find(ESC, 2)) if i >= 0]
+        # A line ends at CR LF, or at a bare LF (Environment.NewLine of the program under Mono).
+        nl = b.find(b"\n", 2)
+        ends = [i for i in (nl - 1 if nl > 2 and b[nl - 1] == 0x0D else nl, b.find(ESC, 2)) if i >= 0]
         m = re.match(rb"\x1b\x1b(\w+) ?", b)
         if m.group(1) == b"setnvrs":
             return self.setnvrs(m.end())
@@ -189,7 +191,7 @@ class Session:
             return 0
         end = min(ends)
         line = bytes(b[2:end])
-        used = end + (2 if b[end:end + 2] == b"\r\n" else 0)
+        used = end + (2 if b[end:end + 2] == b"\r\n" else 1 if b[end:end + 1] == b"\n" else 0)
         args = line.decode("latin-1").split()
         word = args[0] if args else ""
         p = self.p

@@ -15,6 +15,8 @@ namespace Printer_Utility.Tests
     {
         public static readonly string RepoRoot = FindRepoRoot();
         public readonly int Port;
+        /// <summary>The loopback address it listens on (its --host option, else 127.0.0.1).</summary>
+        public readonly string Host = "127.0.0.1";
         public readonly string LogPath = Path.GetTempFileName();
         readonly Process process;
 
@@ -28,10 +30,12 @@ namespace Printer_Utility.Tests
                 string.Format("\"{0}\" --port {1} --snmp-port 0 --log \"{2}\" {3}",
                     Path.Combine(RepoRoot, "stubs", "printer", "printer.py"), Port, LogPath, string.Join(" ", options)))
             { UseShellExecute = false, CreateNoWindow = true };
+            int host = Array.IndexOf(options, "--host");
+            if (host >= 0) Host = options[host + 1];
             process = Process.Start(info);
             for (int i = 0; i < 100; i++)
             {
-                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                try { using (new TcpClient(Host, Port)) return; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
             throw new TimeoutException("the stand-in printer did not start");

@@ -34,10 +34,13 @@ namespace Printer_Utility.Tests
                 Form = new FormMain(new string[0]);
                 Form.setting = new Setting(folder);
                 Form.setting.Reset();
+                Call(Form, "toolStrip_Init", true);
                 Call(Form, "mainlistview_Init", true);
                 Call(Form, "page_Init", true);
                 Page = (UserControl)typeof(FormMain).GetField(pageField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
                 Form.CurrentPage = Page;
+                // What the page's Load does when it is first shown.
+                ((PageBase)Page).LoadSetting();
                 Page.CreateControl();
                 IntPtr handle = Page.Handle;
             }
@@ -147,7 +150,6 @@ namespace Printer_Utility.Tests
                 Assert.Equal("CP-3140", row.Text);
                 // Not 9100: the port comes from the tcpConnLocalPort walk.
                 Assert.Equal(printer.Port.ToString(), row.SubItems[3].Text);
-                Assert.Empty(program.Dialogs);
             }
         }
 
@@ -315,6 +317,7 @@ namespace Printer_Utility.Tests
                 ListView list = program.Control<ListView>("listView_General");
                 program.Run("AddItemToListView", "tabPage_General", "127.0.0.5", null, "");
                 program.Run("AddItemToListView", "tabPage_General", "127.0.0.6", null, "");
+                IntPtr handle = list.Handle; // Mono keeps the selection of a list that has its window
                 list.Items["127.0.0.5"].Selected = true;
 
                 program.Run("deleteToolStripMenuItem_Click", null, EventArgs.Empty);

@@ -833,8 +833,8 @@ namespace Printer_Utility
                             // With picture saving on, each round gets its own folder under the
                             // save path. For example, round 1 gives "<SavePath>\00000001" and
                             // round 12 gives "<SavePath>\00000012".
-                            fnnameWithFolderWithoutExtension = string.Format("{0}\\{1:00000000}",
-                                myPage.textBox_Command_SavePath.Text, (roundTimes + 1));
+                            fnnameWithFolderWithoutExtension = Path.Combine(myPage.textBox_Command_SavePath.Text,
+                                string.Format("{0:00000000}", (roundTimes + 1)));
                             Directory.CreateDirectory(fnnameWithFolderWithoutExtension);
                             sender.SetProgress(0, "Create Folder : " + Path.GetFileName(fnnameWithFolderWithoutExtension));
                         }
@@ -935,7 +935,7 @@ namespace Printer_Utility
                                     _response = myForm.GetResponse(connection, Constant.strTaskStatus, true);
                                     Console.WriteLine("Send: <ESC><ESC>img C");
                                     _taskName = "\x1b\x1bimg C";
-                                    _responseSum = myForm.GetResponse(connection, _taskName + Environment.NewLine, true);
+                                    _responseSum = myForm.GetResponse(connection, _taskName + "\r\n", true);
                                     // The reply is split on commas. The count is used only if the
                                     // first field echoes the command exactly. The second field is
                                     // read as hex, so "1A" gives 26 images.

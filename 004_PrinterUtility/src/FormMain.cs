@@ -429,7 +429,7 @@ namespace Printer_Utility
 		/// <returns>The read string</returns>
 		public string GetResponse(BarcodePrinter_API.Comm.IPrinterConnection connection, byte[] command, Boolean removeNewLine)
 		{
-			// Reads one byte at a time until Environment.NewLine appears or the buffer is full.
+			// Reads one byte at a time until "\r\n" appears or the buffer is full.
 			// Each pass re-decodes the whole prefix. Example: "3\r\n" returns "3" when
 			// removeNewLine is true. A connection that can't read returns "" after the write.
 			Int32 bytesRead;
@@ -444,7 +444,7 @@ namespace Printer_Utility
 					Int32 bytesCurrentRead = connection.Read(ReadDataBuffer, bytesRead, 1);
 					bytesRead += bytesCurrentRead;
 					acc = Encoding.ASCII.GetString(ReadDataBuffer, 0, bytesRead);
-					index = acc.IndexOf(Environment.NewLine);
+					index = acc.IndexOf("\r\n");
 				} while ((-1 == index) && (bytesRead < ReadDataBuffer.Length));
 
 				if ((true == removeNewLine)

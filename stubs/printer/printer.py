@@ -84,7 +84,7 @@ class Printer:
         self.table = {31: str(ord(emu if emu not in "0U" else "Z")), 33: {"0": "1", "U": "2"}.get(emu, "0"),
                       0: "9600", 1: "8", 2: "0", 3: "1", 4: "0",
                       3100: "1", 3101: "0000", 3102: "BT PRINTER", 3103: "00A0B0C0D0E0", 60: "0",
-                      3000: a.serial, 3001: a.serial, 3002: "00A0B0C0D0E1"}
+                      3000: a.serial.rjust(11, "0"), 3001: a.serial.rjust(12, "0"), 3002: "00A0B0C0D0E1"}
         for p in a.param:
             k, _, v = p.partition("=")
             self.table[int(k)] = v

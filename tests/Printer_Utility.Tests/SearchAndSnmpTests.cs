@@ -20,14 +20,14 @@ namespace Printer_Utility.Tests
         /// A FormMain that is never shown, with its settings in a temporary folder, its pages built and
         /// the named page made the current one, as the main list does when the page is chosen.
         /// </summary>
-        internal sealed class Program : IDisposable
+        internal sealed class PageHost : IDisposable
         {
             readonly string folder = Path.Combine(Path.GetTempPath(), "SearchAndSnmpTests_" + Guid.NewGuid().ToString("N"));
             public readonly FormMain Form;
             public readonly UserControl Page;
             public readonly List<string> Dialogs = new List<string>();
 
-            public Program(string pageField, string searchAddress)
+            public PageHost(string pageField, string searchAddress)
             {
                 Properties.Settings.Default["SNMPSearchAddress"] = searchAddress;
                 Directory.CreateDirectory(folder);
@@ -140,7 +140,7 @@ namespace Printer_Utility.Tests
         {
             string host = LoopbackAddress();
             using (StandInPrinter printer = Agent(host, "--model", "CP-3140"))
-            using (Program program = new Program("pageSearch", host))
+            using (PageHost program = new PageHost("pageSearch", host))
             {
                 program.Run("button_Printer_Search_Click", null, EventArgs.Empty);
 
@@ -158,7 +158,7 @@ namespace Printer_Utility.Tests
         {
             string host = LoopbackAddress();
             using (StandInPrinter printer = Agent(host, "--sysobjectid", "1.3.6.1.4.1.9999.1.1"))
-            using (Program program = new Program("pageSearch", host))
+            using (PageHost program = new PageHost("pageSearch", host))
             {
                 program.Run("button_Printer_Search_Click", null, EventArgs.Empty);
 
@@ -171,7 +171,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void ActiveDeviceAimsTheLanPortAtOneRowAndTheMultiLanListAtSeveral()
         {
-            using (Program program = new Program("pageSearch", "127.0.0.1"))
+            using (PageHost program = new PageHost("pageSearch", "127.0.0.1"))
             {
                 ListView list = program.Control<ListView>("listView_Printer");
                 program.Run("AddItemToListView", "tabPage_Printer", "127.0.0.5", InterfaceType.LAN, "CP-2140 Pro", "80;6101", "6101");
@@ -197,7 +197,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void ActiveDeviceRefusesRowsOfTwoInterfacesAndNoRow()
         {
-            using (Program program = new Program("pageSearch", "127.0.0.1"))
+            using (PageHost program = new PageHost("pageSearch", "127.0.0.1"))
             {
                 ListView list = program.Control<ListView>("listView_Printer");
                 program.Run("button_Printer_ActiveDevice_Click", null, EventArgs.Empty);
@@ -216,7 +216,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void TheRawPortIs9100WhenListedElseTheHighestPortNotTheVendors()
         {
-            using (Program program = new Program("pageSearch", "127.0.0.1"))
+            using (PageHost program = new PageHost("pageSearch", "127.0.0.1"))
             {
                 Func<string, string, int> port = (vendor, ports) => (int)Call(program.Page, "GetJetDirectPortNumber", vendor, ports);
                 Assert.Equal(9100, port(".1.3.6.1.4.1.36149.1.1.1", ""));
@@ -233,7 +233,7 @@ namespace Printer_Utility.Tests
         {
             string host = LoopbackAddress();
             using (StandInPrinter printer = Agent(host, "--model", "CP-3140"))
-            using (Program program = new Program("pageSNMP", host))
+            using (PageHost program = new PageHost("pageSNMP", host))
             {
                 program.Run("searchToolStripMenuItem_Click", null, EventArgs.Empty);
 
@@ -248,7 +248,7 @@ namespace Printer_Utility.Tests
         {
             string host = LoopbackAddress();
             using (StandInPrinter printer = Agent(host))
-            using (Program program = new Program("pageSNMP", host))
+            using (PageHost program = new PageHost("pageSNMP", host))
             {
                 program.Run("AddItemToListView", "tabPage_General", host, null, "");
                 program.Control<ListView>("listView_General").Items[host].Checked = true;
@@ -268,7 +268,7 @@ namespace Printer_Utility.Tests
         {
             string host = LoopbackAddress();
             using (StandInPrinter printer = Agent(host))
-            using (Program program = new Program("pageSNMP", host))
+            using (PageHost program = new PageHost("pageSNMP", host))
             {
                 program.Run("AddItemToListView", "tabPage_General", host, null, "");
                 program.Control<ListView>("listView_General").Items[host].Checked = true;
@@ -294,7 +294,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void SnmpGetFromAnAddressWithoutAgentMarksTheRowUnknownAndSendsNothing()
         {
-            using (Program program = new Program("pageSNMP", "127.0.0.1"))
+            using (PageHost program = new PageHost("pageSNMP", "127.0.0.1"))
             {
                 string host = LoopbackAddress();
                 ListView list = program.Control<ListView>("listView_General");
@@ -312,7 +312,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void SnmpDeleteRemovesTheSelectedRows()
         {
-            using (Program program = new Program("pageSNMP", "127.0.0.1"))
+            using (PageHost program = new PageHost("pageSNMP", "127.0.0.1"))
             {
                 ListView list = program.Control<ListView>("listView_General");
                 program.Run("AddItemToListView", "tabPage_General", "127.0.0.5", null, "");

@@ -192,6 +192,34 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
+        public void FileSplitCutsTheFileAfterEachMarker()
+        {
+            string file = TempFile(Encoding.ASCII.GetBytes("AB|CD|EF"));
+            string folder = Path.Combine(Path.GetTempPath(), "FileSplit_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                using (PageHost program = OnLan(null))
+                {
+                    program.Form.setting.AppInfo.InternalTool_FileSplit_FilePath = file;
+                    program.Control<RadioButton>("radioButton_FileSplit_FunctionSplitString").Checked = true;
+                    program.Control<TextBox>("textBox_FileSplit_SplitString").Text = "|";
+                    program.Control<TextBox>("textBox_FileSplit_SaveFile_SavePath").Text = folder;
+
+                    program.Run("button_FileSplit_Split_Click", null, EventArgs.Empty);
+
+                    Assert.Empty(program.Dialogs);
+                    Assert.Equal(new[] { "AB|", "CD|", "EF" }, Array.ConvertAll(new[] { "00000000", "00000001", "00000002" },
+                        name => File.ReadAllText(Path.Combine(folder, name + ".txt"))));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void AnalyzeListsTheBlocksOfAnNvrFileAndDumpsIt()
         {
             // One 256-byte block of the Forever area: serial 7, then the CRC32 of all bytes before it.

@@ -192,6 +192,31 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
+        public void AuthenticationWritesTheSeededChecksumOfThePaddedSerialAsId227()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Authentication_" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                using (PageHost program = OnLan(null))
+                {
+                    program.Control<TextBox>("textBox_Authentication_ProductSerialNumber").Text = "42";
+                    program.SaveAs = file;
+
+                    program.Run("button_Authentication_Create_Click", null, EventArgs.Empty);
+
+                    Assert.Empty(program.Dialogs);
+                    Assert.Equal("00000000042", program.Control<TextBox>("textBox_Authentication_ProductSerialNumber").Text);
+                    Assert.Equal("\u001BArg\u001B\u001Bsetnvrs 1 227,10,1255696019;\r\n" + Environment.NewLine + "\u001B\u001Breboot 3\r\n\u001B\u001Bexit\r\n",
+                        File.ReadAllText(file));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void FileSplitCutsTheFileAfterEachMarker()
         {
             string file = TempFile(Encoding.ASCII.GetBytes("AB|CD|EF"));

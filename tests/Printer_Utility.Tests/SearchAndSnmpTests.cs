@@ -26,6 +26,8 @@ namespace Printer_Utility.Tests
             public readonly FormMain Form;
             public readonly UserControl Page;
             public readonly List<string> Dialogs = new List<string>();
+            /// <summary>The file name a save dialog is answered with.</summary>
+            public string SaveAs;
 
             public PageHost(string pageField, string searchAddress)
             {
@@ -78,6 +80,15 @@ namespace Printer_Utility.Tests
                             ((Button)c).PerformClick();
                         }
                     }
+                    if (SaveAs != null && form.Text == "Save As")
+                    {
+                        // Mono's save dialog: the file name box, then its Save button.
+                        List<Control> all = new List<Control>();
+                        Collect(form, all);
+                        all.Find(c => c is ComboBox && c.Enabled && c.Text.EndsWith(".txt")).Text = SaveAs;
+                        ((Button)all.Find(c => c is Button && c.Text.Replace("&", "") == "Save")).PerformClick();
+                        SaveAs = null;
+                    }
                     if (form.GetType().Name.Contains("MessageBox"))
                     {
                         FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -87,6 +98,15 @@ namespace Printer_Utility.Tests
                             if (c is Button && c.Text.Replace("&", "") == "OK") { ((Button)c).PerformClick(); break; }
                         }
                     }
+                }
+            }
+
+            static void Collect(Control parent, List<Control> all)
+            {
+                foreach (Control c in parent.Controls)
+                {
+                    all.Add(c);
+                    Collect(c, all);
                 }
             }
 

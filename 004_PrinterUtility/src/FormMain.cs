@@ -429,7 +429,7 @@ namespace Printer_Utility
 		/// <returns>The read string</returns>
 		public string GetResponse(BarcodePrinter_API.Comm.IPrinterConnection connection, byte[] command, Boolean removeNewLine)
 		{
-			// Reads one byte at a time until "\r\n" appears or the buffer is full.
+			// Reads one byte at a time until CR LF appears or the buffer is full.
 			// Each pass re-decodes the whole prefix. Example: "3\r\n" returns "3" when
 			// removeNewLine is true. A connection that can't read returns "" after the write.
 			Int32 bytesRead;

@@ -84,7 +84,7 @@ class Printer:
         self.table = {31: str(ord(emu if emu not in "0U" else "Z")), 33: {"0": "1", "U": "2"}.get(emu, "0"),
                       0: "9600", 1: "8", 2: "0", 3: "1", 4: "0",
                       3100: "1", 3101: "0000", 3102: "BT PRINTER", 3103: "00A0B0C0D0E0", 60: "0",
-                      3000: a.serial, 3001: a.serial, 3002: "00A0B0C0D0E1"}
+                      3000: a.serial.rjust(11, "0"), 3001: a.serial.rjust(12, "0"), 3002: "00A0B0C0D0E1"}
         # PageParameter's defaults (XML.Init) in the units its Get reads: PPLZ speed 161, darkness 181,
         # label width 100 (0.01 mm) and height 101 (0.1 mm), clock 2010 in the form its Send writes;
         # LAN Client ID 2101 and IPv6 interface ID 2111; a WLAN model 200 whose channel 2208 is 11 and

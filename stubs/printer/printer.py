@@ -347,20 +347,25 @@ def serve_tcp(printer, host, port):
         conn, peer = srv.accept()
         who = "LAN:%d" % port
         log("%s connect from %s:%d" % (who, *peer))
-        s = Session(printer, who)
-        with conn:
-            while True:
-                try:
-                    data = conn.recv(65536)
-                except OSError:
-                    data = b""
-                if not data:
-                    break
-                reply = s.feed(data)
-                if reply:
-                    conn.sendall(reply)
-        s.close()
-        log("%s closed" % who)
+        serve_conn(conn, who, Session(printer, who))
+
+
+def serve_conn(conn, who, s, answer=True):
+    """Feeds what conn receives to the session s until the peer closes; answer=False drops the
+    replies (a parallel port). The LAN side and usb_side.py's USB and LPT sides use it."""
+    with conn:
+        while True:
+            try:
+                data = conn.recv(65536)
+            except OSError:
+                data = b""
+            if not data:
+                break
+            reply = s.feed(data)
+            if reply and answer:
+                conn.sendall(reply)
+    s.close()
+    log("%s closed" % who)
 
 
 def serve_pty(printer, link):

@@ -48,20 +48,7 @@ def serve(srv, who, new_session, answer=True):
     while True:
         conn, _ = srv.accept()
         printer.log("%s open" % who)
-        s = new_session()
-        with conn:
-            while True:
-                try:
-                    data = conn.recv(65536)
-                except OSError:
-                    data = b""
-                if not data:
-                    break
-                reply = s.feed(data)
-                if reply and answer:
-                    conn.sendall(reply)
-        s.close()
-        printer.log("%s closed" % who)
+        printer.serve_conn(conn, who, new_session(), answer)
 
 
 def start(p, o):

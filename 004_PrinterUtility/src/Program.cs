@@ -28,7 +28,7 @@ namespace Printer_Utility
         public static bool IsOneInstance()
         {
             Process current = Process.GetCurrentProcess();
-            Process[] processes = Process.GetProcesses();
+            Process[] processes = Process.GetProcessesByName(current.ProcessName);
 
             foreach (Process process in processes)
             {

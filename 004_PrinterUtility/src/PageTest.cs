@@ -832,8 +832,7 @@ namespace Printer_Utility
                         {
                             // With picture saving on, each round gets its own folder under the
                             // save path. For example, round 1 gives "<SavePath>\00000001" and
-                            // round 12 gives "<SavePath>\00000012". The path separator is the
-                            // platform's: GDI+ saves the pictures under this name as it is.
+                            // round 12 gives "<SavePath>\00000012".
                             fnnameWithFolderWithoutExtension = Path.Combine(myPage.textBox_Command_SavePath.Text,
                                 string.Format("{0:00000000}", (roundTimes + 1)));
                             Directory.CreateDirectory(fnnameWithFolderWithoutExtension);

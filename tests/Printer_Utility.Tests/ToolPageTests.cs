@@ -181,6 +181,23 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
+        public void ComOnlyQueryIsRefusedOnLanWithoutOpeningThePort()
+        {
+            using (StandInPrinter printer = new StandInPrinter())
+            using (FormMain form = PageHarness.MainOnLan(printer.Port))
+            using (PageTool page = LoadedPage(form))
+            {
+                PageHarness.Get<ListView>(page, "listView_Status").Items["TITLE_GET_SYSTEM_VERSION"].Checked = true;
+                // The refusal is a message box, closed here after a second.
+                PageHarness.RunModal(() => PageHarness.Call(page, "button_Status_Get_Click", null, EventArgs.Empty), 1);
+                Thread.Sleep(300);
+                // Only the fixture's own start-up probe connected.
+                Assert.Single(Regex.Matches(printer.Log, "connect from").Cast<Match>());
+                Assert.True(PageHarness.Get<Button>(page, "button_Status_Get").Enabled);
+            }
+        }
+
+        [Fact]
         public void StatusPageStartsIdleWithOneItemChecked()
         {
             using (FormMain form = PageHarness.MainOnLan(9))

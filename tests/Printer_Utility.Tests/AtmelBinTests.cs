@@ -34,7 +34,7 @@ namespace Printer_Utility.Tests
         /// A .bin as the firmware build makes it: header with both CRCs, then the body (zlib when
         /// compressed).
         /// </summary>
-        private static byte[] MakeBin(uint type, uint flashaddr, byte[] raw, bool compress)
+        internal static byte[] MakeBin(uint type, uint flashaddr, byte[] raw, bool compress)
         {
             byte[] body = compress ? Ionic.Zlib.ZlibStream.CompressBuffer(raw) : raw;
             BinHead head = new BinHead

@@ -21,6 +21,8 @@ namespace Printer_Utility.Tests
         {
             readonly string folder = Path.Combine(Path.GetTempPath(), "ParameterPageTests_" + Guid.NewGuid().ToString("N"));
             public readonly FormMain Form;
+            readonly Form host;
+            readonly Timer timer = new Timer { Interval = 100 };
             public readonly PageParameter Page;
             public readonly List<string> Dialogs = new List<string>();
 
@@ -34,13 +36,23 @@ namespace Printer_Utility.Tests
                 Form.setting.AppInfo.Main_LAN_Address = "127.0.0.1";
                 Form.setting.AppInfo.Main_LAN_PortNumber = port;
                 Form.setting.AppInfo.Main_CurrentEmulationValue = emulation;
+                Form.setting.AppInfo.Menu_EnabledAutoDetectUSB = false;
+                // FormLoadSetting's steps after the settings are read.
+                timer.Tick += (s, e) => AnswerDialogs();
+                timer.Start();
+                Call(Form, "mainMenu_Init", true);
+                Call(Form, "toolStrip_Init", true);
                 Call(Form, "mainlistview_Init", true);
                 Call(Form, "page_Init", true);
                 // The user's pick of the page in the list makes it FormMain's CurrentPage.
                 Call(Form, "listView_Main_SelectedIndexChanged", null, EventArgs.Empty);
                 Page = (PageParameter)typeof(FormMain).GetField("pageParameter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
-                Page.CreateControl();
-                IntPtr handle = Page.Handle;
+                // FormMain stays hidden, so the page is shown in a window of its own: showing it
+                // runs its Load (tabs for the emulation, settings into the controls).
+                host = new Form { Size = Form.Size, ShowInTaskbar = false };
+                Page.Parent = host;
+                host.Show();
+                Application.DoEvents();
             }
 
             public T Control<T>(string name) where T : Control
@@ -55,17 +67,7 @@ namespace Printer_Utility.Tests
             /// </summary>
             public void Click(string tab, ButtonType button)
             {
-                Timer timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) => AnswerDialogs();
-                timer.Start();
-                try
-                {
-                    Page.RunClickHandler(tab, button, null, EventArgs.Empty);
-                }
-                finally
-                {
-                    timer.Dispose();
-                }
+                Page.RunClickHandler(tab, button, null, EventArgs.Empty);
             }
 
             void AnswerDialogs()
@@ -109,6 +111,8 @@ namespace Printer_Utility.Tests
 
             public void Dispose()
             {
+                timer.Dispose();
+                host.Dispose();
                 Form.Dispose();
                 Directory.Delete(folder, true);
             }
@@ -130,6 +134,122 @@ namespace Printer_Utility.Tests
                 Assert.Equal(20m, program.Control<NumericUpDown>("numericUpDown_PPLZ_PrintDarkness").Value);
                 Assert.Empty(program.Dialogs);
             }
+        }
+
+        /// <summary>
+        /// Sets the tab's controls, Sends them, clobbers them, and Gets them back from the stand-in,
+        /// which keeps what a setnvrs wrote.
+        /// </summary>
+        static void RoundTrip(string tab, Action<Program> set, Action<Program> clobber, Action<Program> check, string sent)
+        {
+            using (StandInPrinter printer = new StandInPrinter())
+            using (Program program = new Program(printer.Port))
+            {
+                set(program);
+                program.Click(tab, ButtonType.Send);
+                Assert.Contains(sent, printer.Log);
+                program.Dialogs.Clear();
+                clobber(program);
+                program.Click(tab, ButtonType.Get);
+                Assert.Empty(program.Dialogs);
+                check(program);
+            }
+        }
+
+        [Fact]
+        public void PPLZGeneralSendThenGetShowsWhatWasSent()
+        {
+            RoundTrip("tabPage_PPLZ_General",
+                p => { p.Control<NumericUpDown>("numericUpDown_PPLZ_PrintSpeed").Value = 4; p.Control<ComboBox>("comboBox_PPLZ_Buzzer_Buzzer").SelectedIndex = 1; },
+                p => { p.Control<NumericUpDown>("numericUpDown_PPLZ_PrintSpeed").Value = 6; p.Control<ComboBox>("comboBox_PPLZ_Buzzer_Buzzer").SelectedIndex = 0; },
+                p =>
+                {
+                    Assert.Equal(4m, p.Control<NumericUpDown>("numericUpDown_PPLZ_PrintSpeed").Value);
+                    Assert.Equal(1, p.Control<ComboBox>("comboBox_PPLZ_Buzzer_Buzzer").SelectedIndex);
+                },
+                "161='4'");
+        }
+
+        [Fact]
+        public void COMSendThenGetShowsWhatWasSent()
+        {
+            RoundTrip("tabPage_COM",
+                p => { p.Control<ComboBox>("comboBox_Baud_Rate").Text = "38400"; p.Control<ComboBox>("comboBox_Parity").SelectedIndex = 2; },
+                p => { p.Control<ComboBox>("comboBox_Baud_Rate").Text = "9600"; p.Control<ComboBox>("comboBox_Parity").SelectedIndex = 0; },
+                p =>
+                {
+                    Assert.Equal("38400", p.Control<ComboBox>("comboBox_Baud_Rate").Text);
+                    Assert.Equal(2, p.Control<ComboBox>("comboBox_Parity").SelectedIndex);
+                },
+                "0='38400'");
+        }
+
+        [Fact]
+        public void LANSendThenGetShowsWhatWasSent()
+        {
+            RoundTrip("tabPage_LAN",
+                p =>
+                {
+                    p.Control<ComboBox>("comboBox_DHCP").SelectedIndex = 0;
+                    p.Control<Control>("ipAddressControl_IP").Text = "10.1.2.3";
+                    p.Control<NumericUpDown>("numericUpDown_Port_Number").Value = 9101;
+                    p.Control<TextBox>("textBox_HostName").Text = "PRN1";
+                },
+                p =>
+                {
+                    p.Control<Control>("ipAddressControl_IP").Text = "192.168.1.1";
+                    p.Control<NumericUpDown>("numericUpDown_Port_Number").Value = 9100;
+                    p.Control<TextBox>("textBox_HostName").Text = "";
+                },
+                p =>
+                {
+                    Assert.Equal("10.1.2.3", p.Control<Control>("ipAddressControl_IP").Text);
+                    Assert.Equal(9101m, p.Control<NumericUpDown>("numericUpDown_Port_Number").Value);
+                    Assert.Equal("PRN1", p.Control<TextBox>("textBox_HostName").Text);
+                },
+                "123='9101'");
+        }
+
+        [Fact]
+        public void LANIPv6SendThenGetShowsWhatWasSent()
+        {
+            RoundTrip("tabPage_LANIPV6",
+                p => { p.Control<ComboBox>("comboBox_IPV6_Mode").SelectedIndex = 1; p.Control<ComboBox>("comboBox_IPV6_Address_Type").SelectedIndex = 2; },
+                p => { p.Control<ComboBox>("comboBox_IPV6_Mode").SelectedIndex = 0; p.Control<ComboBox>("comboBox_IPV6_Address_Type").SelectedIndex = 0; },
+                p =>
+                {
+                    Assert.Equal(1, p.Control<ComboBox>("comboBox_IPV6_Mode").SelectedIndex);
+                    Assert.Equal(2, p.Control<ComboBox>("comboBox_IPV6_Address_Type").SelectedIndex);
+                },
+                "140='1'");
+        }
+
+        [Fact]
+        public void WLANSendThenGetShowsWhatWasSent()
+        {
+            RoundTrip("tabPage_WLAN",
+                p => { p.Control<TextBox>("textBox_WLAN_SSID").Text = "office"; p.Control<NumericUpDown>("numericUpDown_WLAN_PortNumber").Value = 9102; },
+                p => { p.Control<TextBox>("textBox_WLAN_SSID").Text = ""; p.Control<NumericUpDown>("numericUpDown_WLAN_PortNumber").Value = 9100; },
+                p =>
+                {
+                    Assert.Equal("office", p.Control<TextBox>("textBox_WLAN_SSID").Text);
+                    Assert.Equal(9102m, p.Control<NumericUpDown>("numericUpDown_WLAN_PortNumber").Value);
+                },
+                "2207='office'");
+        }
+
+        [Fact]
+        public void BluetoothSendThenGetShowsWhatWasSent()
+        {
+            RoundTrip("tabPage_Bluetooth",
+                p => { p.Control<TextBox>("textBox_BT_DeviceName").Text = "LABEL1"; p.Control<TextBox>("textBox_BT_Pincode").Text = "123456"; },
+                p => { p.Control<TextBox>("textBox_BT_DeviceName").Text = ""; p.Control<TextBox>("textBox_BT_Pincode").Text = "0000"; },
+                p =>
+                {
+                    Assert.Equal("LABEL1", p.Control<TextBox>("textBox_BT_DeviceName").Text);
+                    Assert.Equal("123456", p.Control<TextBox>("textBox_BT_Pincode").Text);
+                },
+                "3102='LABEL1'");
         }
     }
 

@@ -540,11 +540,12 @@ namespace Printer_Utility
 
         private void pastePathToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The file drop list as "Copy full path" puts it there (GetFileDropList: the data
+            // comes back as string[] on Windows and as the StringCollection set under Mono).
             ListView listView = GetListViewObject(tabControl_Download.SelectedTab.Name);
-            IDataObject data = Clipboard.GetDataObject();
-            if (null != listView && null != data && data.GetDataPresent(DataFormats.FileDrop))
+            if (null != listView && Clipboard.ContainsFileDropList())
             {
-                AddFiles(listView, (string[])data.GetData(DataFormats.FileDrop));
+                AddFiles(listView, Clipboard.GetFileDropList().Cast<string>().ToArray());
             }
         }
 

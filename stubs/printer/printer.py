@@ -11,7 +11,7 @@ and an SNMP v1 agent on UDP.
 WIRE FORM (what a command looks like on the wire; ArgCommand must produce this):
   ESC A r g            (1B 41 72 67) opens a command block; accepted and ignored.
   ESC ESC exit CR LF   closes it; accepted and ignored.
-  ESC ESC <word> [args] CR LF   one command. A command line also ends at the next ESC
+  ESC ESC <word> [args] CR LF   one command (a bare LF ends it too). It also ends at the next ESC
                        ("ESC ESC img D" + "ESC ESC exit CR LF" is two commands).
   Anything else is raw print/firmware data (a "job"); "~HQES" inside raw data is answered.
   setnvrr <count> <id>;<id>;...          e.g. ESC ESC setnvrr 1 33; CR LF
@@ -84,7 +84,14 @@ class Printer:
         self.table = {31: str(ord(emu if emu not in "0U" else "Z")), 33: {"0": "1", "U": "2"}.get(emu, "0"),
                       0: "9600", 1: "8", 2: "0", 3: "1", 4: "0",
                       3100: "1", 3101: "0000", 3102: "BT PRINTER", 3103: "00A0B0C0D0E0", 60: "0",
-                      3000: a.serial, 3001: a.serial, 3002: "00A0B0C0D0E1"}
+                      3000: a.serial.rjust(11, "0"), 3001: a.serial.rjust(12, "0"), 3002: "00A0B0C0D0E1"}
+        # PageParameter's defaults (XML.Init) in the units its Get reads: PPLZ speed 161, darkness 181,
+        # label width 100 (0.01 mm) and height 101 (0.1 mm), clock 2010 in the form its Send writes;
+        # LAN Client ID 2101 and IPv6 interface ID 2111; a WLAN model 200 whose channel 2208 is 11 and
+        # whose keys and codes are empty until set.
+        self.table.update({161: "6", 181: "16", 100: "10160", 101: "100",
+                           2010: time.strftime("%Y/%m/%d %H:%M:%S"), 2101: "F" * 32, 2111: "0000:0000:0000:0000",
+                           200: "1", 2208: "11", 2211: "", 2212: "", 2213: "", 2214: "", 2215: "", 2217: "", 2222: ""})
         for p in a.param:
             k, _, v = p.partition("=")
             self.table[int(k)] = v
@@ -153,7 +160,7 @@ class Session:
                 m = re.match(rb"\x1b\x1b[A-Za-z]\w*", b)
                 if m and m.end() == len(b):
                     break  # the word may go on
-                if m and b[m.end()] in b" \r\x1b":  # a command word; anything else is raw data
+                if m and b[m.end()] in b" \r\n\x1b":  # a command word; anything else is raw data
                     self.job_end()
                     n = self.command(out)
                     if n == 0:
@@ -178,7 +185,9 @@ class Session:
     def command(self, out):
         """Handles the command at the start of buf. Returns the bytes used, or 0 if incomplete."""
         b = self.buf
-        ends = [i for i in (b.find(b"\r\n", 2), b.find(ESC, 2)) if i >= 0]
+        # A line ends at CR LF, or at a bare LF (Environment.NewLine of the program under Mono).
+        nl = b.find(b"\n", 2)
+        ends = [i for i in (nl - 1 if nl > 2 and b[nl - 1] == 0x0D else nl, b.find(ESC, 2)) if i >= 0]
         m = re.match(rb"\x1b\x1b(\w+) ?", b)
         if m.group(1) == b"setnvrs":
             return self.setnvrs(m.end())
@@ -189,7 +198,7 @@ class Session:
             return 0
         end = min(ends)
         line = bytes(b[2:end])
-        used = end + (2 if b[end:end + 2] == b"\r\n" else 0)
+        used = end + (2 if b[end:end + 2] == b"\r\n" else 1 if b[end:end + 1] == b"\n" else 0)
         args = line.decode("latin-1").split()
         word = args[0] if args else ""
         p = self.p
@@ -347,20 +356,25 @@ def serve_tcp(printer, host, port):
         conn, peer = srv.accept()
         who = "LAN:%d" % port
         log("%s connect from %s:%d" % (who, *peer))
-        s = Session(printer, who)
-        with conn:
-            while True:
-                try:
-                    data = conn.recv(65536)
-                except OSError:
-                    data = b""
-                if not data:
-                    break
-                reply = s.feed(data)
-                if reply:
-                    conn.sendall(reply)
-        s.close()
-        log("%s closed" % who)
+        serve_conn(conn, who, Session(printer, who))
+
+
+def serve_conn(conn, who, s, answer=True):
+    """Feeds what conn receives to the session s until the peer closes; answer=False drops the
+    replies (a parallel port). The LAN side and usb_side.py's USB and LPT sides use it."""
+    with conn:
+        while True:
+            try:
+                data = conn.recv(65536)
+            except OSError:
+                data = b""
+            if not data:
+                break
+            reply = s.feed(data)
+            if reply and answer:
+                conn.sendall(reply)
+    s.close()
+    log("%s closed" % who)
 
 
 def serve_pty(printer, link):
@@ -473,6 +487,7 @@ def snmp_mib(a):
     for s in ("4.1.1.0", "4.1.2.0", "4.1.21.0", "4.1.9.0", "4.1.19.0", "4.1.3.0", "4.1.4.0", "4.1.5.0",
               "4.1.6.0", "4.1.7.0", "4.2.1.0", "4.2.2.0", "4.2.3.0", "4.2.8.0"):
         mib[v(s)] = ("int", 0)
+    mib[v("4.1.21.0")] = ("int", 176)  # Euro code: PageSNMP's box takes 32..255 only
     if a.port:  # tcpConnTable row of the listening socket: state, local address/port, remote address/port
         idx = "%s.%d.0.0.0.0.0" % (a.host, a.port)
         for col, val in ((1, ("int", 2)), (2, ("ip", a.host)), (3, ("int", a.port)), (4, ("ip", "0.0.0.0")), (5, ("int", 0))):

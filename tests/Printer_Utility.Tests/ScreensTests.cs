@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Printer_Utility.Tests
+{
+    /// <summary>
+    /// The main window as the program starts it, its settings in a folder of the test's own: the
+    /// page list holds the eight pages, and picking each item shows its page, laid out and
+    /// labelled from the .resx files.
+    /// </summary>
+    public class ScreensTests
+    {
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control d in All(k))
+                    yield return d;
+            }
+        }
+
+        [Fact]
+        public void EveryPageOpensFromThePageList()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ScreensTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                using (FormMain form = new FormMain(new string[0]))
+                {
+                    // FormMain_Load's steps on the test's folder: it would read the machine's
+                    // settings file and look for a new version on the internet.
+                    form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
+                    typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                        new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, Setting.SettingFile, true });
+                    Application.DoEvents();
+                    Assert.True(form.Visible);
+
+                    ListView list = Field<ListView>(form, "listView_Main");
+                    List<Control> pages = Field<List<Control>>(form, "pageSelectList");
+                    Type[] order = { typeof(PageParameter), typeof(PageDownload), typeof(PageTool), typeof(PageSearch),
+                        typeof(PageFont), typeof(PageTest), typeof(PageInternalTool), typeof(PageSNMP) };
+                    Assert.Equal(order, pages.Select(p => p.GetType()).ToArray());
+                    Assert.Equal(order.Length, list.Items.Count);
+
+                    for (int i = 0; i < list.Items.Count; i++)
+                    {
+                        // A click focuses the item, then selects it.
+                        list.Items[i].Focused = true;
+                        list.Items[i].Selected = true;
+                        Application.DoEvents();
+
+                        Assert.Same(pages[i], form.CurrentPage);
+                        Assert.Equal(new[] { pages[i] }, pages.Where(p => p.Visible));
+                        Assert.True(pages[i].Width > 600 && pages[i].Height > 400, order[i].Name + " fills the window: " + pages[i].Size);
+                        // Its tabs, labels and buttons carry their texts.
+                        TabControl tabs = All(pages[i]).OfType<TabControl>().First();
+                        Assert.NotEmpty(tabs.TabPages);
+                        string[] blank = All(pages[i]).Where(c => (c is TabPage || c is Label || c is ButtonBase || c is GroupBox) && c.Text.Length == 0)
+                            .Select(c => c.Name).ToArray();
+                        Assert.True(blank.Length == 0, order[i].Name + ": no text on " + string.Join(", ", blank));
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}

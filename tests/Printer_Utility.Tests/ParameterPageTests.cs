@@ -140,6 +140,15 @@ namespace Printer_Utility.Tests
         /// Sets the tab's controls, Sends them, clobbers them, and Gets them back from the stand-in,
         /// which keeps what a setnvrs wrote.
         /// </summary>
+        static void Run(string[] options, Action<StandInPrinter, Program> job)
+        {
+            using (StandInPrinter printer = new StandInPrinter(options))
+            using (Program program = new Program(printer.Port))
+            {
+                job(printer, program);
+            }
+        }
+
         static void RoundTrip(string tab, Action<Program> set, Action<Program> clobber, Action<Program> check, string sent)
         {
             using (StandInPrinter printer = new StandInPrinter())
@@ -207,7 +216,7 @@ namespace Printer_Utility.Tests
                     Assert.Equal(9101m, p.Control<NumericUpDown>("numericUpDown_Port_Number").Value);
                     Assert.Equal("PRN1", p.Control<TextBox>("textBox_HostName").Text);
                 },
-                "123='9101'");
+                "120='167838211'");
         }
 
         [Fact]
@@ -250,6 +259,102 @@ namespace Printer_Utility.Tests
                     Assert.Equal("123456", p.Control<TextBox>("textBox_BT_Pincode").Text);
                 },
                 "3102='LABEL1'");
+        }
+
+        [Fact]
+        public void RestoreToDefaultPutsTheModelDefaultsBackWithoutPrinterIO()
+        {
+            Run(new string[0], (printer, p) =>
+            {
+                p.Control<NumericUpDown>("numericUpDown_Port_Number").Value = 9101;
+                p.Control<NumericUpDown>("numericUpDown_PPLZ_PrintSpeed").Value = 4;
+                Call(p.Page, "restoreToDefaultToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(9100m, p.Control<NumericUpDown>("numericUpDown_Port_Number").Value);
+                Assert.Equal(6m, p.Control<NumericUpDown>("numericUpDown_PPLZ_PrintSpeed").Value);
+                Assert.DoesNotContain("setnvr", printer.Log);
+            });
+        }
+
+        [Fact]
+        public void SavedSettingsOfEveryTabLoadBack()
+        {
+            Run(new string[0], (printer, p) =>
+            {
+                p.Control<NumericUpDown>("numericUpDown_Port_Number").Value = 9101;
+                p.Control<TextBox>("textBox_BT_DeviceName").Text = "LABEL1";
+                p.Page.SaveSetting();
+                Assert.Equal(9101, p.Form.setting.AppInfo.Parameter_LAN_PortNumber);
+                Call(p.Page, "restoreToDefaultToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.NotEqual("LABEL1", p.Control<TextBox>("textBox_BT_DeviceName").Text);
+                p.Page.LoadSetting();
+                Assert.Equal(9101m, p.Control<NumericUpDown>("numericUpDown_Port_Number").Value);
+                Assert.Equal("LABEL1", p.Control<TextBox>("textBox_BT_DeviceName").Text);
+            });
+        }
+
+        [Fact]
+        public void AValueOutOfItsControlsRangeIsReportedAndLeftOut()
+        {
+            Run(new[] { "--param", "161=99", "--param", "46=7" }, (printer, p) =>
+            {
+                p.Click("tabPage_PPLZ_General", ButtonType.Get);
+                Assert.Contains(p.Dialogs, line => line.Contains("Print Speed") && line.Contains("99"));
+                Assert.Contains(p.Dialogs, line => line.Contains("Buzzer") && line.Contains("7"));
+                Assert.Equal(6m, p.Control<NumericUpDown>("numericUpDown_PPLZ_PrintSpeed").Value);
+                // The items after the rejected ones are still read.
+                Assert.Equal(101.6m, p.Control<NumericUpDown>("numericUpDown_PPLZ_LabelWidth").Value);
+            });
+        }
+
+        [Fact]
+        public void APrinterWithoutBluetoothOrWLANSaysSo()
+        {
+            Run(new[] { "--param", "3100=0", "--param", "200=0" }, (printer, p) =>
+            {
+                p.Click("tabPage_Bluetooth", ButtonType.Get);
+                Assert.Contains(p.Dialogs, line => line.Contains(Common_Method.GetResourceString.GetString("MSG_NO_BLUETOOTH_MODEL")));
+                p.Dialogs.Clear();
+                p.Click("tabPage_WLAN", ButtonType.Get);
+                Assert.Contains(p.Dialogs, line => line.Contains(Common_Method.GetResourceString.GetString("MSG_NO_WIFI_MODEL")));
+            });
+        }
+
+        [Fact]
+        public void ClientIDAndLCDPasswordArePaddedToTheirBoxesLength()
+        {
+            Run(new string[0], (printer, p) =>
+            {
+                p.Control<TextBox>("textBox_ClientID").Text = "12AB";
+                p.Click("tabPage_LAN", ButtonType.Send);
+                Assert.Contains("2101='12AB" + new string('F', 28) + "'", printer.Log);
+                p.Control<TextBox>("textBox_PPLZ_LCD_Password").Text = "12";
+                p.Click("tabPage_PPLZ_General", ButtonType.Send);
+                Assert.Contains("2011='0012'", printer.Log);
+            });
+        }
+
+        [Fact]
+        public void WLANInitSendsOnlyTheInit()
+        {
+            Run(new string[0], (printer, p) =>
+            {
+                p.Control<CheckBox>("checkBox_WLAN_Init").Checked = true;
+                p.Click("tabPage_WLAN", ButtonType.Send);
+                Assert.Contains("setnvrs 201='1'\n", printer.Log.Replace("\r", ""));
+            });
+        }
+
+        [Fact]
+        public void RTSHandshakeTravelsAsCode3()
+        {
+            Run(new[] { "--param", "4=3" }, (printer, p) =>
+            {
+                p.Click("tabPage_COM", ButtonType.Get);
+                Assert.Equal("RTS", p.Control<ComboBox>("comboBox_Flow_Control").Text);
+                p.Control<ComboBox>("comboBox_Flow_Control").SelectedIndex = 0;
+                p.Click("tabPage_COM", ButtonType.Send);
+                Assert.Contains("4='0'", printer.Log);
+            });
         }
     }
 

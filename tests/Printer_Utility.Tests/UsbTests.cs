@@ -164,7 +164,7 @@ namespace Printer_Utility.Tests
                 string boot = Path.Combine(dir, "boot.bin"), fw = Path.Combine(dir, "fw.bin"), backup = Path.Combine(dir, "backup.dat");
                 File.WriteAllBytes(boot, AtmelBinTests.MakeBin(2, 0, new byte[3000], false));
                 File.WriteAllBytes(fw, firmware);
-                using (StandInPrinter printer = new StandInPrinter("--samba"))
+                using (StandInPrinter printer = new StandInPrinter("--samba", "--flash-size", "0x80000"))
                 using (Program program = new Program(printer, "USB"))
                 {
                     Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);

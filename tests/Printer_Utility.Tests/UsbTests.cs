@@ -115,6 +115,28 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
+        public void ToolPageStatusQueryStreamsItsTextOverUsb()
+        {
+            using (StandInPrinter printer = new StandInPrinter("--usb", "--serial", "USB0042"))
+            using (Program program = new Program(printer, "USB"))
+            {
+                Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
+                PageTool page = program.Page<PageTool>("pageTool");
+                foreach (ListViewItem item in ((ListView)page.Controls.Find("listView_Status", true)[0]).Items)
+                    item.Checked = item.Name == "TITLE_GET_CONFIG";
+                Button get = (Button)page.Controls.Find("button_Status_Get", true)[0];
+                Call(page, "button_Status_Get_Click", null, EventArgs.Empty);
+                // The read ends when the printer has been silent for the command's read timeout.
+                for (int i = 0; i < 300 && !get.Enabled; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Contains("SERIAL: USB0042", page.Controls.Find("richTextBox_Status_Text", true)[0].Text);
+            }
+        }
+
+        [Fact]
         public void PictureCaptureSavesTheStandInsImageAsPng()
         {
             string pictures = Path.Combine(Path.GetTempPath(), "UsbTestsPictures_" + Guid.NewGuid().ToString("N"));

@@ -25,8 +25,6 @@ namespace Printer_Utility.Tests
         {
             readonly string folder = Path.Combine(Path.GetTempPath(), "UsbTests_" + Guid.NewGuid().ToString("N"));
             public readonly FormMain Form;
-            // An error shows a message box: closing it keeps a failing test from waiting for a click.
-            readonly Timer closer = new Timer { Interval = 200 };
 
             public Program(StandInPrinter printer, string port)
             {
@@ -37,18 +35,16 @@ namespace Printer_Utility.Tests
                 Form.setting.Reset();
                 Form.setting.AppInfo.Main_CurrentPortName = port;
                 Form.setting.AppInfo.Menu_EnabledAutoDetectUSB = false;
-                Call(Form, "toolStrip_Init", true);
-                Call(Form, "mainlistview_Init", true);
-                Call(Form, "page_Init", true);
+                PageHarness.Call(Form, "toolStrip_Init", true);
+                PageHarness.Call(Form, "mainlistview_Init", true);
+                PageHarness.Call(Form, "page_Init", true);
                 IntPtr handle = Form.Handle;
-                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList().ForEach(f => f.Close());
-                closer.Start();
             }
 
             /// <summary>The page in the field of that name, made FormMain's CurrentPage as a pick in the list does.</summary>
             public T Page<T>(string field) where T : UserControl
             {
-                T page = (T)Field(Form, field);
+                T page = PageHarness.Get<T>(Form, field);
                 Form.CurrentPage = page;
                 ((PageBase)(object)page).LoadSetting();
                 return page;
@@ -59,7 +55,7 @@ namespace Printer_Utility.Tests
             {
                 using (ProgressForm progress = new ProgressForm { Argument = Form })
                 {
-                    Call(page, callback, progress, new DoWorkEventArgs(null));
+                    PageHarness.RunModal(() => PageHarness.Call(page, callback, progress, new DoWorkEventArgs(null)), 20);
                     ListBox lines = (ListBox)progress.Controls.Find("listBox_Message", true)[0];
                     return string.Join("\n", lines.Items.Cast<object>());
                 }
@@ -67,21 +63,10 @@ namespace Printer_Utility.Tests
 
             public void Dispose()
             {
-                closer.Dispose();
                 Form.Dispose();
                 Directory.Delete(folder, true);
                 Environment.SetEnvironmentVariable("PRINTER_STUB_DIR", null);
             }
-        }
-
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
-        }
-
-        static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
         [Fact]
@@ -91,13 +76,13 @@ namespace Printer_Utility.Tests
             using (Program program = new Program(printer, "USB"))
             {
                 // Setting > Auto-detect USB, switched on.
-                Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
+                PageHarness.Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Contains("vid_1209&pid_0001#0000000001", program.Form.setting.AppInfo.Main_USBDevicePath);
                 Assert.Equal("CP-2140", program.Form.setting.AppInfo.Main_USBModelName);
 
-                Call(program.Form, "toolStripButton_SyncPrinter_Click", null, EventArgs.Empty);
+                PageHarness.RunModal(() => PageHarness.Call(program.Form, "toolStripButton_SyncPrinter_Click", null, EventArgs.Empty), 10);
                 Assert.Contains("USB info", printer.Log);
-                Assert.Equal("300 DPI", ((ToolStripComboBox)Field(program.Form, "toolStripComboBox_DPI")).Text);
+                Assert.Equal("300 DPI", PageHarness.Get<ToolStripComboBox>(program.Form, "toolStripComboBox_DPI").Text);
             }
         }
 
@@ -107,10 +92,10 @@ namespace Printer_Utility.Tests
             using (StandInPrinter printer = new StandInPrinter("--usb", "--error", "10"))
             using (Program program = new Program(printer, "USB"))
             {
-                Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
-                Call(program.Form, "toolStripButton_GetStatus_Click", null, EventArgs.Empty);
+                PageHarness.Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
+                PageHarness.RunModal(() => PageHarness.Call(program.Form, "toolStripButton_GetStatus_Click", null, EventArgs.Empty), 10);
                 Assert.Contains("USB laststate", printer.Log);
-                Assert.Equal(GetResourceString.GetString("STATUS_NO_PAPER"), ((ToolStripLabel)Field(program.Form, "toolStripLabel_Status")).Text);
+                Assert.Equal(GetResourceString.GetString("STATUS_NO_PAPER"), PageHarness.Get<ToolStripLabel>(program.Form, "toolStripLabel_Status").Text);
             }
         }
 
@@ -120,18 +105,14 @@ namespace Printer_Utility.Tests
             using (StandInPrinter printer = new StandInPrinter("--usb", "--serial", "USB0042"))
             using (Program program = new Program(printer, "USB"))
             {
-                Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
+                PageHarness.Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
                 PageTool page = program.Page<PageTool>("pageTool");
                 foreach (ListViewItem item in ((ListView)page.Controls.Find("listView_Status", true)[0]).Items)
                     item.Checked = item.Name == "TITLE_GET_CONFIG";
                 Button get = (Button)page.Controls.Find("button_Status_Get", true)[0];
-                Call(page, "button_Status_Get_Click", null, EventArgs.Empty);
+                PageHarness.Call(page, "button_Status_Get_Click", null, EventArgs.Empty);
                 // The read ends when the printer has been silent for the command's read timeout.
-                for (int i = 0; i < 300 && !get.Enabled; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
+                PageHarness.WaitFor(() => get.Enabled, 15);
                 Assert.Contains("SERIAL: USB0042", page.Controls.Find("richTextBox_Status_Text", true)[0].Text);
             }
         }
@@ -147,7 +128,7 @@ namespace Printer_Utility.Tests
                 using (StandInPrinter printer = new StandInPrinter("--usb", "--image-width", "8"))
                 using (Program program = new Program(printer, "USB"))
                 {
-                    Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
+                    PageHarness.Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
                     PageTest page = program.Page<PageTest>("pageTest");
                     page.Controls.Find("checkBox_Command_GetSavePicture", true).Cast<CheckBox>().Single().Checked = true;
                     page.Controls.Find("textBox_Command_SavePath", true)[0].Text = pictures;
@@ -189,7 +170,7 @@ namespace Printer_Utility.Tests
                 using (StandInPrinter printer = new StandInPrinter("--samba", "--flash-size", "0x80000"))
                 using (Program program = new Program(printer, "USB"))
                 {
-                    Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
+                    PageHarness.Call(program.Form, "autoDetectUSBToolStripMenuItem_Click", null, EventArgs.Empty);
                     Assert.True(Atmel_Module.ATMEL_Control.IsAtmelDevice(program.Form.PortName, program.Form.PortInfo));
                     PageDownload page = program.Page<PageDownload>("pageDownload");
                     var bins = new Atmel_Module.AnalyseAtmelBin(new[] { boot, fw });

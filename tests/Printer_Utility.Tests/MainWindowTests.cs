@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,71 +8,73 @@ namespace Printer_Utility.Tests
 {
 	/// <summary>
 	/// The main window's own printer jobs (Sync printer, Get status) over LAN against the stand-in
-	/// printer, through FormMain's buttons. The settings file goes to a temporary folder.
+	/// printer, through FormMain's toolbar buttons.
 	/// </summary>
 	public class MainWindowTests
 	{
-		private static T Field<T>(FormMain form, string name)
+		private static object Member(FormMain form, string name, params object[] args)
 		{
-			return (T)typeof(FormMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			if (args.Length == 0)
+			{
+				FieldInfo field = typeof(FormMain).GetField(name, flags);
+				if (field != null)
+				{
+					return field.GetValue(form);
+				}
+			}
+			return typeof(FormMain).GetMethod(name, flags).Invoke(form, args);
 		}
 
 		/// <summary>
-		/// On a thread of its own (the form's Invoke calls need the thread that made it): loads
-		/// FormMain as FormMain_Load does but with the settings file in a temporary folder, points the
-		/// LAN port at the printer the way the LAN setting dialog leaves it, clicks the button and
-		/// returns what the named controls then show. A message box the job raises fails the test.
+		/// A FormMain that is never shown (its Load would read the machine's settings and check for
+		/// updates): fresh settings in a temporary folder with the LAN port at the printer, as the LAN
+		/// setting dialog leaves them, then FormLoadSetting's steps. Clicks the button and returns
+		/// what the named toolbar items then show. A message box the job raises fails the test.
 		/// </summary>
 		private static string[] ClickOverLan(StandInPrinter printer, string button, params string[] shown)
 		{
-			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			string[] text = null;
+			string folder = Path.Combine(Path.GetTempPath(), "MainWindowTests_" + Guid.NewGuid().ToString("N"));
 			string message = null;
-			Exception error = null;
-			Thread ui = new Thread(() =>
+			Directory.CreateDirectory(folder);
+			try
 			{
-				try
+				using (FormMain form = new FormMain(new string[0]))
+				using (Timer watch = new Timer { Interval = 200 })
 				{
-					Directory.CreateDirectory(folder);
-					using (FormMain form = new FormMain(new string[0]))
-					using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 200 })
+					form.setting = new Setting(folder);
+					form.setting.Reset();
+					form.setting.AppInfo.Menu_EnabledAutoDetectUSB = false;
+					form.setting.AppInfo.Main_CurrentPortName = "LAN";
+					form.setting.AppInfo.Main_LAN_Address = "127.0.0.1";
+					form.setting.AppInfo.Main_LAN_PortNumber = printer.Port;
+					foreach (string step in new[] { "mainMenu_Init", "toolStrip_Init", "mainlistview_Init", "page_Init" })
 					{
-						typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
-							new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, "Setting.xml", true });
-						form.setting.AppInfo.Main_LAN_Address = "127.0.0.1";
-						form.setting.AppInfo.Main_LAN_PortNumber = printer.Port;
-						form.SetComboBoxPortName("LAN");
-						watch.Tick += (s, e) =>
-						{
-							foreach (Form open in Application.OpenForms)
-							{
-								if (open != form)
-								{
-									message = open.GetType().Name + " " + open.Text;
-									open.Close();
-									return;
-								}
-							}
-						};
-						watch.Start();
-						Field<ToolStripItem>(form, button).PerformClick();
-						text = Array.ConvertAll(shown, name => Field<ToolStripItem>(form, name).Text);
+						Member(form, step, true);
 					}
+					IntPtr handle = form.Handle;
+					watch.Tick += (s, e) =>
+					{
+						foreach (Form open in Application.OpenForms)
+						{
+							if (open != form)
+							{
+								message = open.GetType().Name + " " + open.Text;
+								open.Close();
+								return;
+							}
+						}
+					};
+					watch.Start();
+					((ToolStripItem)Member(form, button)).PerformClick();
+					Assert.Null(message);
+					return Array.ConvertAll(shown, name => ((ToolStripItem)Member(form, name)).Text);
 				}
-				catch (Exception ex)
-				{
-					error = ex;
-				}
-				finally
-				{
-					Directory.Delete(folder, true);
-				}
-			});
-			ui.Start();
-			Assert.True(ui.Join(120000), "the job did not end");
-			Assert.Null(error);
-			Assert.Null(message);
-			return text;
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
 		}
 
 		[Fact]

@@ -377,6 +377,22 @@ def serve_conn(conn, who, s, answer=True):
     log("%s closed" % who)
 
 
+def list_com(link, add):
+    """Adds (or removes) the port where EnumPort looks: the SERIALCOMM device map of Mono's registry,
+    $MONO_REGISTRY_PATH (default /etc/mono/registry)/LocalMachine/hardware/devicemap/serialcomm."""
+    folder = os.path.join(os.environ.get("MONO_REGISTRY_PATH", "/etc/mono/registry"),
+                          "LocalMachine", "hardware", "devicemap", "serialcomm")
+    path, key = os.path.join(folder, "values.xml"), "\\Device\\StandIn" + os.path.basename(link)
+    try:
+        os.makedirs(folder, exist_ok=True)
+        values = re.findall(r'<value name="(.*?)"\s+type="string">(.*?)</value>', open(path).read()) if os.path.exists(path) else []
+        values = [v for v in values if v[0] != key] + ([(key, os.path.basename(link))] if add else [])
+        with open(path, "w") as f:
+            f.write("<values>\n" + "".join('<value name="%s"\ntype="string">%s</value>\n' % v for v in values) + "</values>\n")
+    except OSError as e:
+        log("COM: not listed in %s (%s)" % (folder, e))
+
+
 def serve_pty(printer, link):
     master, slave = pty.openpty()
     tty.setraw(slave)  # no echo, no CR/LF translation; the slave fd stays open so reads never fail
@@ -385,6 +401,7 @@ def serve_pty(printer, link):
         os.remove(link)
     os.symlink(name, link)
     log("COM: %s -> %s" % (link, name))
+    list_com(link, True)
     s = Session(printer, "COM")
     while True:
         select.select([master], [], [])
@@ -601,6 +618,7 @@ def main():
     finally:
         if a.com and os.path.islink(a.com):
             os.remove(a.com)
+            list_com(a.com, False)
 
 
 LOG = sys.stdout

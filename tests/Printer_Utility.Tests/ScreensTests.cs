@@ -37,6 +37,11 @@ namespace Printer_Utility.Tests
             Directory.CreateDirectory(folder);
             try
             {
+                // No USB polling behind the pages while the test runs.
+                Setting s = new Setting(folder);
+                s.Reset();
+                s.AppInfo.Menu_EnabledAutoDetectUSB = false;
+                s.Save("1.0");
                 using (FormMain form = new FormMain(new string[0]))
                 {
                     // FormMain_Load's steps on the test's folder: it would read the machine's

@@ -28,11 +28,11 @@ namespace Printer_Utility.Tests
 
 		/// <summary>
 		/// A FormMain that is never shown (its Load would read the machine's settings and check for
-		/// updates): fresh settings in a temporary folder with the LAN port at the printer, as the LAN
+		/// updates): fresh settings in a temporary folder with the port at the printer, as the port's
 		/// setting dialog leaves them, then FormLoadSetting's steps. Clicks the button and returns
 		/// what the named toolbar items then show. A message box the job raises fails the test.
 		/// </summary>
-		private static string[] ClickOverLan(StandInPrinter printer, string button, params string[] shown)
+		private static string[] Click(Action<XML> port, string button, params string[] shown)
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "MainWindowTests_" + Guid.NewGuid().ToString("N"));
 			string message = null;
@@ -45,9 +45,7 @@ namespace Printer_Utility.Tests
 					form.setting = new Setting(folder);
 					form.setting.Reset();
 					form.setting.AppInfo.Menu_EnabledAutoDetectUSB = false;
-					form.setting.AppInfo.Main_CurrentPortName = "LAN";
-					form.setting.AppInfo.Main_LAN_Address = "127.0.0.1";
-					form.setting.AppInfo.Main_LAN_PortNumber = printer.Port;
+					port(form.setting.AppInfo);
 					foreach (string step in new[] { "mainMenu_Init", "toolStrip_Init", "mainlistview_Init", "page_Init" })
 					{
 						Member(form, step, true);
@@ -67,7 +65,7 @@ namespace Printer_Utility.Tests
 					};
 					watch.Start();
 					((ToolStripItem)Member(form, button)).PerformClick();
-					Assert.Null(message);
+					Assert.True(message == null, message);
 					return Array.ConvertAll(shown, name => ((ToolStripItem)Member(form, name)).Text);
 				}
 			}
@@ -75,6 +73,16 @@ namespace Printer_Utility.Tests
 			{
 				Directory.Delete(folder, true);
 			}
+		}
+
+		private static string[] ClickOverLan(StandInPrinter printer, string button, params string[] shown)
+		{
+			return Click(s =>
+			{
+				s.Main_CurrentPortName = "LAN";
+				s.Main_LAN_Address = "127.0.0.1";
+				s.Main_LAN_PortNumber = printer.Port;
+			}, button, shown);
 		}
 
 		[Fact]
@@ -98,6 +106,35 @@ namespace Printer_Utility.Tests
 				Assert.Equal(new[] { shown }, ClickOverLan(printer, "toolStripButton_GetStatus", "toolStripLabel_Status"));
 				Assert.Contains("laststate 3", printer.Log);
 			}
+		}
+
+		/// <summary>
+		/// Over COM: the stand-in's pseudo-terminal linked as COM7 in the working directory, where
+		/// Mono's SerialPort opens the port name (the test host preloads ptyserial.so: the project's
+		/// run settings).
+		/// </summary>
+		[Fact]
+		public void SyncPrinterAndGetStatusOverCom()
+		{
+			string link = Path.Combine(Environment.CurrentDirectory, "COM7");
+			string registry = Path.Combine(Path.GetTempPath(), "MainWindowTests_" + Guid.NewGuid().ToString("N"));
+			// The stand-in lists COM7 in a Mono registry of its own, not the machine's.
+			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
+			StandInPrinter started = new StandInPrinter("--com", "\"" + link + "\"", "--dpi", "300", "--error", "10");
+			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", null);
+			using (StandInPrinter printer = started)
+			{
+				for (int i = 0; i < 50 && !File.Exists(link); i++)
+				{
+					System.Threading.Thread.Sleep(100);
+				}
+				Action<XML> com = s => { s.Main_CurrentPortName = "COM"; s.Main_COMName = "COM7"; };
+				Assert.Equal(new[] { "CP-2140 Pro", "300 DPI" }, Click(com, "toolStripButton_SyncPrinter", "toolStripComboBox_Model", "toolStripComboBox_DPI"));
+				Assert.Equal(new[] { "No paper" }, Click(com, "toolStripButton_GetStatus", "toolStripLabel_Status"));
+				Assert.Contains("COM laststate 3", printer.Log);
+			}
+			File.Delete(link);
+			Directory.Delete(registry, true);
 		}
 	}
 }

@@ -53,7 +53,25 @@ namespace Printer_Utility.Tests
             throw new TimeoutException("the stand-in printer did not start");
         }
 
-        public string Log { get { return File.ReadAllText(LogPath); } }
+        /// <summary>
+        /// The log once the stand-in has stopped writing to it (it logs a command after it has read it,
+        /// so a test that reads right after a send waits for the line).
+        /// </summary>
+        public string Log
+        {
+            get
+            {
+                string log = File.ReadAllText(LogPath);
+                for (int i = 0; i < 20; i++)
+                {
+                    Thread.Sleep(100);
+                    string now = File.ReadAllText(LogPath);
+                    if (now == log) break;
+                    log = now;
+                }
+                return log;
+            }
+        }
 
         public void Dispose()
         {

@@ -443,7 +443,7 @@ namespace Printer_Utility
 			// readTimeoutToolStripMenuItem
 			// 
 			this.readTimeoutToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripComboBox_Write});
+            this.toolStripComboBox_Read});
 			this.readTimeoutToolStripMenuItem.Name = "readTimeoutToolStripMenuItem";
 			resources.ApplyResources(this.readTimeoutToolStripMenuItem, "readTimeoutToolStripMenuItem");
 			// 
@@ -478,7 +478,7 @@ namespace Printer_Utility
 			// writeTimeoutToolStripMenuItem
 			// 
 			this.writeTimeoutToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripComboBox_Read});
+            this.toolStripComboBox_Write});
 			this.writeTimeoutToolStripMenuItem.Name = "writeTimeoutToolStripMenuItem";
 			resources.ApplyResources(this.writeTimeoutToolStripMenuItem, "writeTimeoutToolStripMenuItem");
 			// 

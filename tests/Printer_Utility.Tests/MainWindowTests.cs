@@ -109,6 +109,24 @@ namespace Printer_Utility.Tests
 		}
 
 		/// <summary>
+		/// Setting > Interface: the combo under Read Timeout sets the read timeout, the one under Write
+		/// Timeout the write timeout (seconds, as Setting.xml keeps them).
+		/// </summary>
+		[Fact]
+		public void TimeoutMenusSetTheirOwnValue()
+		{
+			using (FormMain form = new FormMain(new string[0]))
+			{
+				form.setting = new Setting(Path.GetTempPath());
+				form.setting.Reset();
+				Member(form, "mainMenu_Init", true);
+				((ToolStripComboBox)((ToolStripMenuItem)Member(form, "readTimeoutToolStripMenuItem")).DropDownItems[0]).SelectedItem = "3 sec";
+				((ToolStripComboBox)((ToolStripMenuItem)Member(form, "writeTimeoutToolStripMenuItem")).DropDownItems[0]).SelectedItem = "5 sec";
+				Assert.Equal(new[] { 3, 5 }, new[] { form.setting.AppInfo.Menu_ReadTimeout, form.setting.AppInfo.Menu_WriteTimeout });
+			}
+		}
+
+		/// <summary>
 		/// Over COM: the stand-in's pseudo-terminal linked as COM7 in the working directory, where
 		/// Mono's SerialPort opens the port name (the test host preloads ptyserial.so: the project's
 		/// run settings).

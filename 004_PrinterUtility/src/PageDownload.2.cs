@@ -115,9 +115,7 @@ namespace Printer_Utility
                     Atmel_Module.AtmelBin[] availAbin = parentForm.AtmelBinList.AvailAbin;
                     int availABinCount = availAbin.Count();
 
-                    // Index 0 of AvailAbin is left out of the flash burn loop, while the
-                    // firmware-mode path sends every entry starting at 0.
-                    for (int n = 1; n < availABinCount; n++)
+                    for (int n = 0; n < availABinCount; n++)
                     {
                         strProgressInfo = string.Format(strProgressFormat, Path.GetFileName(availAbin[n].filename));
                         sender.SetProgress(0, CombineString.StartMessageForProgressBar(strProgressInfo));

@@ -250,9 +250,7 @@ namespace Printer_Utility
             string strImageLog = "";
             var abins = AtmelBinList.AvailAbin;
             var nabins = abins.Count();
-            // This starts at 1 to match the entries that SaveImageData writes, so the log
-            // describes the same images as the data file.
-            for (int i = 1; i < nabins; ++i)
+            for (int i = 0; i < nabins; ++i)
             {
                 var head = abins[i].binhead;
                 strImageLog += string.Format("{0}\r\n", Path.GetFileName(abins[i].filename));
@@ -288,10 +286,7 @@ namespace Printer_Utility
             var ms = new MemoryStream();
             var abins = AtmelBinList.AvailAbin;
             var nabins = abins.Count();
-            // Index 0 of AvailAbin is skipped, so only entries from 1 up are placed into the
-            // image. If there are fewer than two entries, the stream stays empty and an empty file
-            // is written.
-            for (int i = 1; i < nabins; ++i)
+            for (int i = 0; i < nabins; ++i)
             {
                 var head = abins[i].binhead;
                 uint flashaddr;

@@ -180,6 +180,7 @@ namespace Printer_Utility.Tests
 
                     string lines = program.Work(page, "CallBack_FirmwareSend");
                     Assert.Contains("write flash 0x00040000", printer.Log);
+                    Assert.Contains("write flash 0x00000000", printer.Log);
                     lines += program.Work(page, "CallBack_BackupFlash");
                     byte[] flash = File.ReadAllBytes(backup);
                     Assert.True(firmware.SequenceEqual(flash.Skip(0x40000).Take(firmware.Length)), lines);

@@ -1286,7 +1286,7 @@ namespace Printer_Utility
                 string ab = Constant.strFontList[comboBox_Multibyte_Codepage.SelectedIndex].Name;
                 // Any codepage whose name contains "UTF" lists all three UTF encodings as
                 // acceptable for the character file.
-                string msg1 = string.Format(GetResourceString.GetString("FORMAT_SELECT_CHAR_FILE"), ab.Contains("UTF") == true ? "UTF-8/UTF-16/UTF-32" : ab);
+                string msg1 = string.Format(GetResourceString.GetString("FORMAT_SELECT_CHAR_FILE"), Path.GetFileName(SaveFilename), ab.Contains("UTF") == true ? "UTF-8/UTF-16/UTF-32" : ab);
                 MessageBox.Show(msg1);
 
                 try

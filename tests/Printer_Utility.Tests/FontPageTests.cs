@@ -54,5 +54,52 @@ namespace Printer_Utility.Tests
                 Assert.Contains(info.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == read.GetCharCount().ToString());
             }
         }
+
+        [Fact]
+        public void ConvertWithACharFileAsksForItAndConvertsOnlyItsChars()
+        {
+            string chars = Path.Combine(folder, "chars.txt");
+            File.WriteAllText(chars, "AB");
+            using (FormMain form = PageHarness.MainOnLan(9))
+            using (PageFont page = new PageFont(form))
+            using (Font font = new Font("DejaVu Sans", 12))
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                form.CurrentPage = page;
+                PageHarness.Call(page, "PageFont_Load", null, EventArgs.Empty);
+                typeof(PageFont).GetField("selectedFont", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(page, font);
+                PageHarness.Get<ComboBox>(page, "comboBox_Multibyte_Codepage").SelectedIndex = Array.FindIndex(Constant.strFontList, d => d.Codepage == 1252);
+                PageHarness.Get<TextBox>(page, "textBox_Multibyte_SavedFolder").Text = folder;
+                PageHarness.Get<CheckBox>(page, "checkBox_Multibyte_Select_Char_File").Checked = true;
+                PageHarness.Get<NumericUpDown>(page, "numericUpDown_Multibyte_FontID").Value = 908;
+                string shown = null;
+                Func<Control, Control[]> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
+                // The message box's OK, then the file dialog: the file name typed in and Open.
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            shown = (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                            all(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                        }
+                        else if (f.GetType().Name == "DialogForm")
+                        {
+                            all(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = chars;
+                            all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        }
+                    }
+                };
+                answer.Start();
+                PageHarness.RunModal(() => PageHarness.Call(page, "button_Multibyte_Convert_Click", null, EventArgs.Empty), 60);
+
+                Assert.Equal("<FileEvent> 908" + Constant.strGALROZA + " select char file : Western ", shown);
+                MakeFontFile read = new MakeFontFile();
+                Assert.True(read.FromFile(Path.Combine(folder, "908" + Constant.strGALROZA)));
+                Assert.Equal(4, read.GetCharCount());
+            }
+        }
     }
 }

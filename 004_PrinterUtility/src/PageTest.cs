@@ -1322,8 +1322,8 @@ namespace Printer_Utility
                 string grouptype;
                 string savepath_same = Path.Combine(myPage.textBox_ImageCompare_Result.Text, "The Same");
                 string savepath_diff = Path.Combine(myPage.textBox_ImageCompare_Result.Text, "Difference");
-                // The result folder and both subfolders are created up front, so the saves in the
-                // loop never find them missing.
+                // The result folder and both subfolders are created up front; a picture's own
+                // subfolder below them is made in the loop before its save.
                 Directory.CreateDirectory(myPage.textBox_ImageCompare_Result.Text);
                 Directory.CreateDirectory(savepath_same);
                 Directory.CreateDirectory(savepath_diff);
@@ -1381,6 +1381,7 @@ namespace Printer_Utility
                     // Only the contrast folder part of the path is replaced, so the relative path
                     // below it is kept under the chosen result subfolder.
                     savefilename = filename.Replace(myPage.textBox_ImageCompare_Contrast.Text, (same ? savepath_diff : savepath_same));
+                    Directory.CreateDirectory(Path.GetDirectoryName(savefilename));
                     result.Save(savefilename);
                     grouptype = Constant.strCompareResult[(same ? 1 : 2)];
                     myPage.AddData(myForm, myPage.listView_ImageCompare, savefilename, grouptype);

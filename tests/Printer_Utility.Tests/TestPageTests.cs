@@ -97,6 +97,29 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
+        public void ImageCompareSavesEveryPictureOfTheTreeUnderItsOwnSubfolder()
+        {
+            foreach (string side in new[] { "contrast", "comparison" })
+            {
+                Directory.CreateDirectory(Path.Combine(folder, side, "sub"));
+                foreach (string name in new[] { "a.png", Path.Combine("sub", "c.png") })
+                    using (Bitmap picture = new Bitmap(4, 4))
+                        picture.Save(Path.Combine(folder, side, name), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (FormMain form = PageHarness.MainOnLan(9))
+            using (PageTest page = ShownPage(form))
+            {
+                PageHarness.Get<TextBox>(page, "textBox_ImageCompare_Contrast").Text = Path.Combine(folder, "contrast");
+                PageHarness.Get<TextBox>(page, "textBox_ImageCompare_Comparison").Text = Path.Combine(folder, "comparison");
+                PageHarness.Get<TextBox>(page, "textBox_ImageCompare_Result").Text = Path.Combine(folder, "result");
+                PageHarness.RunModal(() => PageHarness.Call(page, "button_ImageCompare_Compare_Click", null, EventArgs.Empty), 15);
+
+                Assert.True(File.Exists(Path.Combine(folder, "result", "The Same", "sub", "c.png")));
+                Assert.Equal(2, PageHarness.Get<ListView>(page, "listView_ImageCompare").Items.Count);
+            }
+        }
+
+        [Fact]
         public void InterfaceTestReadsTheFullStatusEachRound()
         {
             using (StandInPrinter printer = new StandInPrinter())

@@ -345,10 +345,8 @@ namespace Printer_Utility
                     ViewItem_File viewItem = (ViewItem_File)viewItem_obj;
                     ListViewItem item = (ListViewItem)listview_item;
                     item.Text = viewItem.Text;
-                    // These SubItems.Add calls append columns rather than replacing them, so a row
-                    // that is updated gets extra columns.
-                    item.SubItems.Add(viewItem.Folder);
-                    item.SubItems.Add(string.Format("{0:0} B", viewItem.Size));
+                    item.SubItems[1].Text = viewItem.Folder;
+                    item.SubItems[2].Text = string.Format("{0:0} B", viewItem.Size);
                     break;
 
                 default:

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -66,6 +67,29 @@ namespace Printer_Utility.Tests
 
                     Assert.Empty(program.Dialogs);
                     Assert.Matches("upsegs 2 12 \\+ 12 bytes\\n.*reboot 0", printer.Log.Replace("\r", ""));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void EepromAddingAListedFileAgainUpdatesItsColumns()
+        {
+            string file = TempFile(Encoding.ASCII.GetBytes("EEPROM-IMAGE"));
+            try
+            {
+                using (PageHost program = OnLan(null))
+                {
+                    program.Run("AddItemToListView", "tabPage_EEPROM", file, true);
+                    File.WriteAllBytes(file, new byte[20]);
+                    program.Run("AddItemToListView", "tabPage_EEPROM", file, true);
+
+                    ListViewItem row = program.Control<ListView>("listView_EEPROM").Items[0];
+                    Assert.Equal(new[] { Path.GetFileName(file), Path.GetDirectoryName(file), "20 B" },
+                        row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
                 }
             }
             finally

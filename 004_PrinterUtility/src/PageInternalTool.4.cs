@@ -1065,11 +1065,10 @@ namespace Printer_Utility
                             // _readBlockSize given in the Set command.
                             readBuffer = new byte[_flashBlockSize];
                             _nowSize = 0;
-                            // Each pass sends the next file chunk to the printer, and the loop
-                            // only stops when the file read returns zero bytes. Example: a
-                            // 300000-byte file with a 131072-byte block goes out as 131072, 131072
-                            // and 37856 bytes, and then a fourth pass reads zero and breaks.
-                            do
+                            // Each pass sends the next file chunk to the printer until the whole
+                            // file has been sent. Example: a 300000-byte file with a 131072-byte
+                            // block goes out as 131072, 131072 and 37856 bytes.
+                            while (_nowSize < _readSize)
                             {
                                 int _readBlockSize = Math.Min(_flashBlockSize, _readSize - _nowSize);
 
@@ -1108,10 +1107,6 @@ namespace Printer_Utility
                                 byte[] TxBufDATA = Encoding.ASCII.GetBytes(TxBuf);
                                 currentConnection.Write(TxBufDATA);
 
-                                // The Set command has already gone out before this read, so on the
-                                // final pass a command has been sent and then the loop breaks with
-                                // no data after it. The byteExit write that follows closes the
-                                // exchange.
                                 int count = currentDataFile.Read(readBuffer, 0, readBuffer.Length);
                                 if (count == 0)
                                 {
@@ -1125,7 +1120,7 @@ namespace Printer_Utility
 
                                 myParentForm.GetTrashData(currentConnection);
 
-                            } while (true);
+                            }
                             myParentForm.CurrentStream.Close();
                             myParentForm.CurrentStream = null;
                             break;

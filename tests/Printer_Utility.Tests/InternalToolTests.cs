@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -90,6 +92,39 @@ namespace Printer_Utility.Tests
                     ListViewItem row = program.Control<ListView>("listView_EEPROM").Items[0];
                     Assert.Equal(new[] { Path.GetFileName(file), Path.GetDirectoryName(file), "20 B" },
                         row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void StorageWriteSendsTheFileAndNoCommandAfterIt()
+        {
+            string file = TempFile(new byte[300]);
+            try
+            {
+                using (StandInPrinter printer = new StandInPrinter())
+                using (PageHost program = OnLan(printer))
+                {
+                    // The flash size that Init reads from the printer.
+                    typeof(PageInternalTool).GetField("mflashsize", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(program.Page, 0x800000);
+                    program.Run("comboBox_Storage_Type_SelectedIndexChanged", null, null);
+                    program.Control<ComboBox>("comboBox_Storage_Function").SelectedIndex = (int)StorageFunctionIndex.Set;
+                    program.Control<TextBox>("textBox_Storage_Write_FilePath").Text = file;
+                    program.Run("SaveSetting_Storage");
+                    // The Send button allows this on USB only; its worker is run here as the button
+                    // runs it, on LAN.
+                    typeof(PageInternalTool).GetField("sendFileList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(program.Page, new List<string> { file });
+                    ProgressForm progress = new ProgressForm { Argument = program.Form };
+                    progress.DoWork += (s, e) => PageHarness.Call(program.Page, "CallBack_GetSetStorageData", s, e);
+                    PageHarness.RunModal(() => progress.ShowDialog(), 20);
+
+                    string log = printer.Log;
+                    Assert.Contains("storage 2 0 00000000 0000012C + 300 bytes", log);
+                    Assert.DoesNotContain("0000012C 0", log);
                 }
             }
             finally

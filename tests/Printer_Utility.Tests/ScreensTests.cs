@@ -83,5 +83,43 @@ namespace Printer_Utility.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        /// <summary>
+        /// Setting > Language on the running main window: Chinese (Traditional) shows the menus, the
+        /// page list and the pages in zh-TW from the satellite resources; English brings English back.
+        /// </summary>
+        [Fact]
+        public void LanguageMenuSwitchesToTraditionalChineseAndBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ScreensTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                Setting s = new Setting(folder);
+                s.Reset();
+                s.AppInfo.Menu_EnabledAutoDetectUSB = false;
+                s.Save("1.0");
+                using (FormMain form = new FormMain(new string[0]))
+                {
+                    form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
+                    typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                        new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, Setting.SettingFile, true });
+                    Func<string[]> shown = () => new[] { Field<ToolStripMenuItem>(form, "settingToolStripMenuItem").Text,
+                        Field<ListView>(form, "listView_Main").Items[1].Text, Field<Button>(Field<PageDownload>(form, "pageDownload"), "button_Firmware_Send").Text };
+
+                    Field<ToolStripMenuItem>(form, "zh_TW_ToolStripMenuItem").PerformClick();
+                    Assert.Equal(new[] { "設定", "下載", "傳送" }, shown());
+                    Field<ToolStripMenuItem>(form, "en_US_ToolStripMenuItem").PerformClick();
+                    Assert.Equal(new[] { "Setting", "Download", "Send" }, shown());
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+                Common_Method.GetResourceString.Set("");
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -56,6 +56,7 @@ namespace Printer_Utility
         public FormMain parentForm;
         public Setting setting;
         public PageCallBackFunction[] pageCallBack;
+        private bool settingLoaded;
 
         /// <summary>
         /// Ties the page to the main form and its settings.
@@ -100,6 +101,7 @@ namespace Printer_Utility
         /// </summary>
         public void LoadSetting(ref XML paraValue)
         {
+            settingLoaded = true;
             foreach (PageCallBackFunction pageCB in pageCallBack)
             {
                 if (null != pageCB.LoadSetting)
@@ -122,10 +124,14 @@ namespace Printer_Utility
         }
 
         /// <summary>
-        /// Stores every tab into the settings.
+        /// Stores every tab into the settings; a page whose controls were never loaded stores nothing.
         /// </summary>
         public void SaveSetting()
         {
+            if (false == settingLoaded)
+            {
+                return;
+            }
             foreach (PageCallBackFunction pageCB in pageCallBack)
             {
                 if (null != pageCB.SaveSetting)

@@ -136,5 +136,39 @@ namespace Printer_Utility.Tests
 			File.Delete(link);
 			Directory.Delete(registry, true);
 		}
+
+		/// <summary>
+		/// The save on exit after a start that showed only the first page (a page fills its controls
+		/// from the settings when it is first shown): Setting.xml keeps the Test page's 4 rounds.
+		/// </summary>
+		[Fact]
+		public void SaveKeepsTheSettingsOfAPageNotShown()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "MainWindowTests_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			try
+			{
+				Setting s = new Setting(folder);
+				s.Reset();
+				s.AppInfo.Menu_EnabledAutoDetectUSB = false;
+				s.AppInfo.Test_Command_RoundTimes = 4;
+				s.Save("1.0");
+				using (FormMain form = new FormMain(new string[0]))
+				{
+					// FormMain_Load's steps on the test's folder, without its update check.
+					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
+					typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
+						new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, Setting.SettingFile, true });
+					Application.DoEvents();
+					Member(form, "FormSaveSetting");
+				}
+				s.Load();
+				Assert.Equal(4, s.AppInfo.Test_Command_RoundTimes);
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
 	}
 }

@@ -214,28 +214,22 @@ namespace Printer_Utility.Tests
         }
 
         /// <summary>
-        /// Shows a ProgressForm on its own UI thread; userAction, if any, runs 300 ms after it
-        /// shows, as the user would click.
+        /// Shows a ProgressForm on the tests' UI thread; userAction, if any, runs 300 ms after it
+        /// shows, as the user would click. A dialog still open after 30 s is closed.
         /// </summary>
         private static DialogResult RunProgressForm(ProgressForm.DoWorkEventHandler work, Action<ProgressForm> userAction)
         {
             DialogResult result = DialogResult.None;
-            Thread thread = new Thread(() =>
+            using (ProgressForm form = new ProgressForm())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
             {
-                using (ProgressForm form = new ProgressForm())
-                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
-                {
-                    form.DoWork += work;
-                    form.AddDateTimeInfo = true;
-                    timer.Tick += (s, e) => { timer.Stop(); userAction(form); };
-                    if (userAction != null)
-                        form.Shown += (s, e) => timer.Start();
-                    result = form.ShowDialog();
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(30000));
+                form.DoWork += work;
+                form.AddDateTimeInfo = true;
+                timer.Tick += (s, e) => { timer.Stop(); userAction(form); };
+                if (userAction != null)
+                    form.Shown += (s, e) => timer.Start();
+                PageHarness.RunModal(() => result = form.ShowDialog(), 30);
+            }
             return result;
         }
     }

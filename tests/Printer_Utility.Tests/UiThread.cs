@@ -14,9 +14,10 @@ namespace Printer_Utility.Tests
     /// <summary>
     /// Runs every test of this assembly on one STA thread with a message loop that lives for the
     /// whole run, as the program has one UI thread: Mono's Windows Forms and libgdiplus are not
-    /// safe with two threads that create or paint controls. A plain [Fact] that builds forms and
-    /// pumps with Application.DoEvents needs nothing more; what is posted to the test's
-    /// SynchronizationContext (a BackgroundWorker's completion) runs on this thread too.
+    /// safe with two threads that create or paint controls, and Mono's
+    /// WindowsFormsSynchronizationContext posts every BackgroundWorker's completion to the first
+    /// thread that made a control (a thread that has ended never runs it). A plain [Fact] that
+    /// builds forms and pumps with Application.DoEvents needs nothing more.
     /// </summary>
     public class UiThread : XunitTestFramework
     {

@@ -166,20 +166,12 @@ namespace Printer_Utility.Tests
 			Directory.CreateDirectory(folder);
 			try
 			{
-				Setting s = new Setting(folder);
-				s.Reset();
-				s.AppInfo.Menu_EnabledAutoDetectUSB = false;
-				s.AppInfo.Test_Command_RoundTimes = 4;
-				s.Save("1.0");
-				using (FormMain form = new FormMain(new string[0]))
+				using (FormMain form = ScreensTests.StartOn(folder, set => set.Test_Command_RoundTimes = 4))
 				{
-					// FormMain_Load's steps on the test's folder, without its update check.
-					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
-					typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
-						new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, Setting.SettingFile, true });
 					Application.DoEvents();
 					Member(form, "FormSaveSetting");
 				}
+				Setting s = new Setting(folder);
 				s.Load();
 				Assert.Equal(4, s.AppInfo.Test_Command_RoundTimes);
 			}

@@ -30,6 +30,25 @@ namespace Printer_Utility.Tests
             }
         }
 
+        /// <summary>
+        /// FormMain_Load's steps on a settings file in the test's own folder, as set by the test and with
+        /// no USB polling behind the pages; FormMain_Load itself would read the machine's settings file
+        /// and look for a new version on the internet.
+        /// </summary>
+        internal static FormMain StartOn(string folder, Action<XML> set)
+        {
+            Setting s = new Setting(folder);
+            s.Reset();
+            s.AppInfo.Menu_EnabledAutoDetectUSB = false;
+            set(s.AppInfo);
+            s.Save("1.0");
+            FormMain form = new FormMain(new string[0]);
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
+            typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, Setting.SettingFile, true });
+            return form;
+        }
+
         [Fact]
         public void EveryPageOpensFromThePageList()
         {
@@ -37,18 +56,8 @@ namespace Printer_Utility.Tests
             Directory.CreateDirectory(folder);
             try
             {
-                // No USB polling behind the pages while the test runs.
-                Setting s = new Setting(folder);
-                s.Reset();
-                s.AppInfo.Menu_EnabledAutoDetectUSB = false;
-                s.Save("1.0");
-                using (FormMain form = new FormMain(new string[0]))
+                using (FormMain form = StartOn(folder, s => { }))
                 {
-                    // FormMain_Load's steps on the test's folder: it would read the machine's
-                    // settings file and look for a new version on the internet.
-                    form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
-                    typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
-                        new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, Setting.SettingFile, true });
                     Application.DoEvents();
                     Assert.True(form.Visible);
 
@@ -96,15 +105,8 @@ namespace Printer_Utility.Tests
             System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             try
             {
-                Setting s = new Setting(folder);
-                s.Reset();
-                s.AppInfo.Menu_EnabledAutoDetectUSB = false;
-                s.Save("1.0");
-                using (FormMain form = new FormMain(new string[0]))
+                using (FormMain form = StartOn(folder, s => { }))
                 {
-                    form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
-                    typeof(FormMain).GetMethod("FormLoadSetting", BindingFlags.Instance | BindingFlags.NonPublic, null,
-                        new[] { typeof(string), typeof(string), typeof(bool) }, null).Invoke(form, new object[] { folder, Setting.SettingFile, true });
                     Func<string[]> shown = () => new[] { Field<ToolStripMenuItem>(form, "settingToolStripMenuItem").Text,
                         Field<ListView>(form, "listView_Main").Items[1].Text, Field<Button>(Field<PageDownload>(form, "pageDownload"), "button_Firmware_Send").Text };
 

@@ -75,7 +75,8 @@ namespace Printer_Utility.Tests
                 string shown = null;
                 Func<Control, Control[]> all = null;
                 all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
-                // The message box's OK, then the file dialog: the file name typed in and Open.
+                // The message box's OK, then the file dialog: the file name typed in and Open, clicked
+                // after this tick, so that a message box the dialog shows can't stop the timers.
                 answer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
@@ -88,7 +89,8 @@ namespace Printer_Utility.Tests
                         else if (f.GetType().Name == "DialogForm")
                         {
                             all(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = chars;
-                            all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                            Button open = all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
+                            f.BeginInvoke((Action)open.PerformClick);
                         }
                     }
                 };

@@ -86,7 +86,8 @@ namespace Printer_Utility.Tests
                         List<Control> all = new List<Control>();
                         Collect(form, all);
                         all.Find(c => c is ComboBox && c.Enabled && c.Text.EndsWith(".txt")).Text = SaveAs;
-                        ((Button)all.Find(c => c is Button && c.Text.Replace("&", "") == "Save")).PerformClick();
+                        // clicked after this tick, so that a message box the dialog shows can't stop the timers
+                        form.BeginInvoke((Action)((Button)all.Find(c => c is Button && c.Text.Replace("&", "") == "Save")).PerformClick);
                         SaveAs = null;
                     }
                     if (form.GetType().Name.Contains("MessageBox"))

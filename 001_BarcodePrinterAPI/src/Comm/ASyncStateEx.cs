@@ -140,9 +140,9 @@ namespace BarcodePrinter_API.Comm
 
         public bool IsInactiveEx()
         {
-            // The current value is written back so that it is read through Interlocked. Both
+            // The current value is read through Interlocked without changing it. Both
             // Active and Leave count as not inactive.
-            int old = Interlocked.Exchange(ref _active, _active);
+            int old = Interlocked.CompareExchange(ref _active, Inactive, Inactive);
             return old == Inactive;
         }
 

@@ -370,7 +370,16 @@ namespace BarcodePrinter_API.Comm
 					asyncState.ManualEvent.Reset();
 					asyncState.ActiveEx();
 
-					var ar = fileStream.BeginWrite( array, offset, count, asyncCallback, asyncState );
+					IAsyncResult ar;
+					try
+					{
+						ar = fileStream.BeginWrite( array, offset, count, asyncCallback, asyncState );
+					}
+					catch
+					{
+						asyncState.InactiveEx();
+						throw;
+					}
                     var isSucceeded = manualEvent.WaitOne( WriteTimeout, true );      // Wait here while the data is written in EndWriteCallback.
 
 					// A failure reported by the callback takes precedence over the timeout result.

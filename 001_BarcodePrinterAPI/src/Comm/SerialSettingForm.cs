@@ -705,11 +705,12 @@ namespace BarcodePrinter_API.Comm
 			// name" entry.
 			int index = this.comboBox_PortName.Items.IndexOf(this.comboBox_PortName.Text);
 			// 実際のポート名に戻す
-			this.PortName = _deviceIdList[index];
+			if (-1 != index)
+				this.PortName = _deviceIdList[index];
 
 			// The friendly name is captured only when it is shown. Otherwise FriendyName keeps its
 			// previous value, initially "".
-			if (FriendyNameVisible)
+			if (FriendyNameVisible && -1 != index)
 			{
 				_friendyName = _friendyNameList[index]; // フレンドリーネームを保存
 			}

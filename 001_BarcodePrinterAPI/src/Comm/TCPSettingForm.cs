@@ -529,8 +529,8 @@ namespace BarcodePrinter_API.Comm
 				value = value.Remove( aComboBox.SelectionStart, aComboBox.SelectionLength );
 				value = value.Insert( aComboBox.SelectionStart, e.KeyChar.ToString() );
 
-				var intValue = System.Convert.ToInt32( value, 10 );
-				if( 0 <= intValue && intValue <= 65535 )
+				int intValue;
+				if( int.TryParse( value, out intValue ) && 0 <= intValue && intValue <= 65535 )
 					e.Handled = false;
 				else
 					e.Handled = true;

@@ -188,7 +188,7 @@ namespace BarcodePrinter_API.Emulation.PPLZ
             // The command is built in a fixed order: ^FO position, ^BY module width and ratio, ^B
             // with type, orientation and attributes, ^FD, the data, then ^SF or ^FS.
             string comListStr = "^FO" + x + "," + y;	// 下記コマンドリスト先頭
-            comListStr += "^BY" + narrow + "," + ratio.ToString("0.0");	// Narrow、Ratio 指定
+            comListStr += "^BY" + narrow + "," + ratio.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);	// Narrow、Ratio 指定
             comListStr += "^B" + typeChar + Convert.ToChar(orient) + ",";	// Type、Orient 指定
             switch (typeChar)
             {

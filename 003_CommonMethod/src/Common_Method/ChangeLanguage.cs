@@ -87,11 +87,11 @@ namespace Common_Method
         {
             rm.ApplyResources(toolStripItem, toolStripItem.Name);
 
-            if (toolStripItem is ToolStripMenuItem)
+            if (toolStripItem is ToolStripDropDownItem)
             {
-                ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)toolStripItem;
+                ToolStripDropDownItem toolStripDropDownItem = (ToolStripDropDownItem)toolStripItem;
 
-                foreach (ToolStripItem dropDownItem in toolStripMenuItem.DropDownItems)
+                foreach (ToolStripItem dropDownItem in toolStripDropDownItem.DropDownItems)
                     ApplyToolStripResource(dropDownItem, rm);
             }
         }

@@ -2336,11 +2336,13 @@ namespace Printer_Utility
 		/// <param name="e"></param>
 		private void timer_Main_Tick(object sender, EventArgs e)
 		{
-			// The timer is one-shot. Each tick drains the whole queue, so duplicate entries run
-			// more than once.
+			// The timer is one-shot. Each tick handles the entries queued before it, so duplicate
+			// entries run more than once, and entries queued during the tick wait for the next one.
 			timer_Main.Stop();
-			while (0 != m_TimerQueue.Count)
+			int pendingCount = m_TimerQueue.Count;
+			while (0 < pendingCount)
 			{
+				pendingCount--;
 				TimerType ttype;
 				if (false == m_TimerQueue.TryDequeue(out ttype))
 				{

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -34,6 +36,11 @@ namespace Printer_Utility.Tests
 		/// </summary>
 		private static string[] Click(Action<XML> port, string button, params string[] shown)
 		{
+			return Click(port, form => ((ToolStripItem)Member(form, button)).PerformClick(), shown);
+		}
+
+		private static string[] Click(Action<XML> port, Action<FormMain> click, params string[] shown)
+		{
 			string folder = Path.Combine(Path.GetTempPath(), "MainWindowTests_" + Guid.NewGuid().ToString("N"));
 			string message = null;
 			Directory.CreateDirectory(folder);
@@ -64,7 +71,7 @@ namespace Printer_Utility.Tests
 						}
 					};
 					watch.Start();
-					((ToolStripItem)Member(form, button)).PerformClick();
+					click(form);
 					Assert.True(message == null, message);
 					return Array.ConvertAll(shown, name => ((ToolStripItem)Member(form, name)).Text);
 				}
@@ -75,14 +82,19 @@ namespace Printer_Utility.Tests
 			}
 		}
 
-		private static string[] ClickOverLan(StandInPrinter printer, string button, params string[] shown)
+		private static Action<XML> Lan(StandInPrinter printer)
 		{
-			return Click(s =>
+			return s =>
 			{
 				s.Main_CurrentPortName = "LAN";
 				s.Main_LAN_Address = "127.0.0.1";
 				s.Main_LAN_PortNumber = printer.Port;
-			}, button, shown);
+			};
+		}
+
+		private static string[] ClickOverLan(StandInPrinter printer, string button, params string[] shown)
+		{
+			return Click(Lan(printer), button, shown);
 		}
 
 		[Fact]
@@ -93,6 +105,35 @@ namespace Printer_Utility.Tests
 				Assert.Equal(new[] { "CP-3140L Pro", "PPLB", "300 DPI" }, ClickOverLan(printer, "toolStripButton_SyncPrinter",
 					"toolStripComboBox_Model", "toolStripComboBox_Emulation", "toolStripComboBox_DPI"));
 				Assert.Contains("setnvrr 1 33;", printer.Log);
+			}
+		}
+
+		/// <summary>
+		/// Sync printer while the status worker still runs: a tick of the main timer clicks again
+		/// once and leaves the click queued, so the worker can end; the tick after that syncs. The
+		/// worker stands in for the status read and is started off the UI thread, so that its end
+		/// does not wait for the UI thread.
+		/// </summary>
+		[Fact]
+		public void SyncPrinterWaitsOnTheTimerWhileTheStatusWorkerRuns()
+		{
+			using (StandInPrinter printer = new StandInPrinter("--model", "\"CP-3140L Pro\""))
+			using (System.Threading.ManualResetEvent release = new System.Threading.ManualResetEvent(false))
+			{
+				Assert.Equal(new[] { "CP-3140L Pro" }, Click(Lan(printer), form =>
+				{
+					BackgroundWorker busy = new BackgroundWorker { WorkerSupportsCancellation = true };
+					busy.DoWork += (s, e) => release.WaitOne(5000);
+					typeof(FormMain).GetField("getDataWorker", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, busy);
+					System.Threading.ThreadPool.QueueUserWorkItem(state => busy.RunWorkerAsync());
+					System.Threading.SpinWait.SpinUntil(() => busy.IsBusy, 5000);
+					((ToolStripItem)Member(form, "toolStripButton_SyncPrinter")).PerformClick();
+					Member(form, "timer_Main_Tick", form, EventArgs.Empty);
+					Assert.Equal(1, ((ICollection)Member(form, "m_TimerQueue")).Count);
+					release.Set();
+					System.Threading.SpinWait.SpinUntil(() => !busy.IsBusy, 5000);
+					Member(form, "timer_Main_Tick", form, EventArgs.Empty);
+				}, "toolStripComboBox_Model"));
 			}
 		}
 

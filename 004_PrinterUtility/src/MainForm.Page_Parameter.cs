@@ -20,6 +20,8 @@ namespace Printer_Utility
             // 
             // splitContainer_LANIPV6
             // 
+            resources.ApplyResources(this.splitContainer_LANIPV6, "splitContainer_LANIPV6");
+            this.splitContainer_LANIPV6.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_LANIPV6.Name = "splitContainer_LANIPV6";
             // 
             // splitContainer_LANIPV6.Panel1

@@ -1911,7 +1911,8 @@ namespace Printer_Utility
         // 文字コードの変更
         private void numericUpDown_FontEdit_CharCode_ValueChanged(object sender, EventArgs e)
         {
-            FontEditPreView(true);
+            NumericUpDown nud = sender as NumericUpDown;
+            if (nud.Enabled) FontEditPreView(true);        // 情報取得中は止める
         }
 
         // 横幅の変更
@@ -1943,6 +1944,7 @@ namespace Printer_Utility
                         // min(curByte, oldByte) bytes per row keeps the left side, cuts the right
                         // side when narrowing, and leaves added bytes zero when widening.
                         byte[] newArray = new byte[curByte * m_MakeFontInfo.OutputHeight];
+                        if (m_charex.data != null)
                         for (int hh = 0; hh < m_MakeFontInfo.OutputHeight; hh++)
                         {
                             Array.Copy(m_charex.data, hh * oldByte, newArray, hh * curByte, copySize);

@@ -52,6 +52,13 @@ namespace Printer_Utility.Tests
                 PageHarness.Call(page, "AnalyzeAndShowInfo", converted);
                 ListView info = PageHarness.Get<ListView>(page, "listView_FontEdit_FontInfo");
                 Assert.Contains(info.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == read.GetCharCount().ToString());
+
+                // Font Edit: a width of 0 leaves the character no data; widening it again gives
+                // blank rows.
+                NumericUpDown width = PageHarness.Get<NumericUpDown>(page, "numericUpDown_FontEdit_CharWidth");
+                width.Value = 0;
+                width.Value = 8;
+                Assert.NotNull(PageHarness.Get<PictureBox>(page, "pictureBox_FontEdit_PreView").Image);
             }
         }
 

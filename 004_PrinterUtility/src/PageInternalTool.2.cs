@@ -391,6 +391,10 @@ namespace Printer_Utility
                 // B, then c.txt.
                 string substr = oneLine.Substring(prefix + 1, affix - prefix - 1).Trim();
                 string[] subNodeData = substr.Split(Constant.strSlashList, System.StringSplitOptions.RemoveEmptyEntries);
+                if (subNodeData.Length == 0)
+                {
+                    continue;
+                }
             TreeNode subNode;
                 // Each node's key equals its text, so the key indexer finds an existing node.
                 // Paths with shared parts merge into one branch.

@@ -289,16 +289,16 @@ namespace Printer_Utility
                     myForm.Invoke(new Action(() => myForm.numericUpDown_PPLZ_BigGap.Value = decvalue));
                     break;
                 case Constant.PPLZCommand_RealTimeClock:
-                    // The clock arrives as ASCII text and is parsed with Convert.ToDateTime, which
-                    // uses the current culture's date format. Any text that fails to parse is
-                    // reported as bad data.
+                    // The clock arrives as ASCII text and is parsed with Convert.ToDateTime using
+                    // the invariant culture, so the PC's regional settings do not matter. Any text
+                    // that fails to parse is reported as bad data.
                     strTemp = System.Text.Encoding.ASCII.GetString(src.Data);
                     
                     try
                     {
                         // The same DateTime goes to both pickers, one showing the date and one the
                         // time.
-                        DateTime dt = Convert.ToDateTime(strTemp);
+                        DateTime dt = Convert.ToDateTime(strTemp, CultureInfo.InvariantCulture);
                         myForm.Invoke(new Action(() => myForm.dateTimePicker_PPLZ_Date.Value = dt));
                         myForm.Invoke(new Action(() => myForm.dateTimePicker_PPLZ_Time.Value = dt));
                     }

@@ -680,8 +680,9 @@ namespace Printer_Utility
             commandCount++;
             if (isGet)
             {
-                // The label height query also asks for the gap length, and both go out under this
-                // single count.
+                // The label height query also asks for the gap length, counted by the increment
+                // above plus this one.
+                commandCount++;
                 arg += string.Format("{0};", (int)ArgumentCommand.GetLabelHeight);
                 arg += string.Format("{0};", (int)ArgumentCommand.GetGapLength);
             }

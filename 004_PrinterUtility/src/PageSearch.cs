@@ -634,7 +634,7 @@ namespace Printer_Utility
 
         /// <summary>
         /// Worker that drains agents queued by DiscovererAgentFound and queries each one over SNMP.
-        /// Its only exit is WaitOne throwing, which the Interrupt in button_Printer_Search_Click's
+        /// It exits when WaitOne or Invoke throws, which the Interrupt in button_Printer_Search_Click's
         /// finally block causes.
         /// </summary>
         private void ThreadProc(object data)
@@ -672,7 +672,8 @@ namespace Printer_Utility
                         // Invoke blocks this worker until the UI thread has added the row. The UI
                         // thread is inside the modal ShowDialog loop, which keeps pumping
                         // messages, so the call completes while the search dialog is open.
-                        myPage.Invoke(new Action(() => myPage.AddItemToListView("tabPage_Printer", foundEvent.Agent.Address.ToString(), InterfaceType.LAN, strModelName, strTCPPortNumber, portnumber.ToString(CultureInfo.InvariantCulture))));
+                        try { myPage.Invoke(new Action(() => myPage.AddItemToListView("tabPage_Printer", foundEvent.Agent.Address.ToString(), InterfaceType.LAN, strModelName, strTCPPortNumber, portnumber.ToString(CultureInfo.InvariantCulture)))); }
+                        catch (ThreadInterruptedException) { return; }
                         
                         // This break keeps each agent to at most one row, even when several vendor
                         // IDs match or search-all is checked.

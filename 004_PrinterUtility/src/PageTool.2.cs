@@ -461,7 +461,7 @@ namespace Printer_Utility
                 case 0:
                     XML x = new XML();
                     numericUpDown_Ribbon_Length.Enabled = false;
-                    numericUpDown_Ribbon_Length.Value = x.Tool_SingleCommand_RibbonLength;
+                    numericUpDown_Ribbon_Length.Value = UnitConverter.MM0_1ToMM(x.Tool_SingleCommand_RibbonLength);
                     break;
                 case 1:
                     numericUpDown_Ribbon_Length.Enabled = true;

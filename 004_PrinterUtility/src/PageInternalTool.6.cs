@@ -86,17 +86,17 @@ namespace Printer_Utility
 
          if (paraValue.InternalTool_EEPROM_List != null)
          {
-            foreach (ViewItem_File xxx in paraValue.InternalTool_EEPROM_List)
+            foreach (ViewItem_File item in paraValue.InternalTool_EEPROM_List)
             {
                // A file that still exists is re-read from disk so its size is current. A missing
                // file keeps the row stored in the settings.
-               if (File.Exists(xxx.ToolTipText))
+               if (File.Exists(item.ToolTipText))
                {
-                  AddItemToListView("tabPage_EEPROM", xxx.ToolTipText, xxx.Checked);
+                  AddItemToListView("tabPage_EEPROM", item.ToolTipText, item.Checked);
                }
                else
                {
-                  AddItemToListView("tabPage_EEPROM", xxx);
+                  AddItemToListView("tabPage_EEPROM", item);
                }
             }
          }

@@ -1,7 +1,7 @@
 namespace Printer_Utility
 {
     /// <summary>
-    /// The PPLZ general parameter ids seen from the reply side (PageParameter.5.cs switches on
+    /// The PPLZ general parameter ids seen from the reply side (PageParameter.PPLZReply.cs switches on
     /// them). They are the ids the PPLZ builder asks for with ArgumentCommand.
     /// </summary>
     partial class Constant

@@ -1,183 +1,118 @@
-#region Using Directives
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
-using System;
-
-using BarcodePrinter_API.Comm;
 using BarcodePrinter_API.Util;
-#endregion
 
 namespace BarcodePrinter_API.Emulation.PPLZ
 {
-    #region PPLZ - Enums
-
-    #region PPLZ - Barcode Types
     /// <summary>
-    /// Each value is the letter or digit that selects the symbology in the command, so values must
-    /// not be renumbered.
+    /// Emulation of PPLZ. The command queue always holds an open label: "^XA" starts it, and
+    /// PrintOut ends it with "^XZ", sends it and opens the next one.
     /// </summary>
-    public enum PPLZBarCodeType : sbyte
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class PPLZ : IEmulation
     {
-        Code_11 = (sbyte)'1',
-        Interleaved_2_of_5 = (sbyte)'2',
-        Code_39 = (sbyte)'3',
-        Planet_Code = (sbyte)'5',
-        EAN_8 = (sbyte)'8',
-        UPC_E = (sbyte)'9',
-        Code_93 = (sbyte)'A',
-        Code_128 = (sbyte)'C',
-        EAN_13 = (sbyte)'E',
-        Industrial_2_of_5 = (sbyte)'I',
-        Standard_2_of_5 = (sbyte)'J',
-        ANSI_Codabar = (sbyte)'K',
-        LOGMARS = (sbyte)'L',
-        MSI = (sbyte)'M',
-        Plessey = (sbyte)'P',
-        UPC_EAN_Extensions = (sbyte)'S',
-        UPC_A = (sbyte)'U',
-        POSTAL = (sbyte)'Z'
-    }
-    #endregion
+        private const string LabelStart = "^XA\r\n";
+        private const string LabelEnd = "^XZ\r\n";
 
-    #region PPLZ - Data Format
-    /// <summary>
-    /// Plain enum starting at zero; the command text for each format is chosen elsewhere, not taken
-    /// from these values.
-    /// </summary>
-    public enum PPLZDataFormat
-    {
-        Hex,
-        Hex_Compressed,
-        Base64,
-        Base64_LZ77
-    }
-    #endregion
+        BarcodePrinter parent = null;
+        PPLZ_BarcodeUtil barcodeUtil = null;
+        PPLZ_FormatUtil formatUtil = null;
+        PPLZ_SetUtil setUtil = null;
+        PPLZ_TextUtil textUtil = null;
 
-    #region PPLZ - Fonts
-    public enum PPLZFont : sbyte
-    {
-        Font_A = (sbyte)'A',
-        Font_B = (sbyte)'B',
-        Font_C = (sbyte)'C',
-        Font_D = (sbyte)'D',
-        Font_E = (sbyte)'E',
-        Font_F = (sbyte)'F',
-        Font_G = (sbyte)'G',
-        Font_H = (sbyte)'H',
         /// <summary>
-        /// Font zero is the character '0', not the number zero.
+        /// Largest position or size, in dots, of one label.
         /// </summary>
-        Font_Zero = (sbyte)'0',
-        Font_P = (sbyte)'P',
-        Font_Q = (sbyte)'Q',
-        Font_R = (sbyte)'R',
-        Font_S = (sbyte)'S',
-        Font_T = (sbyte)'T',
-        Font_U = (sbyte)'U',
-        Font_V = (sbyte)'V'
+        public static int MAX_LABEL_WH
+        {
+            get { return 32000; }
+        }
 
-    }
-    #endregion
+        internal Queue<byte[]> queueBuf = null;
 
-    #region PPLZ - MaxiCode Mode
-    public enum PPLZMaxiCodeMode : sbyte
-    {
-        Mode_2 = (sbyte)'2',
-        Mode_3 = (sbyte)'3'
-    }
-    #endregion
+        public BarcodePrinter Parent
+        {
+            get { return parent; }
+            set
+            {
+                if (value == null)
+                {
+                    throw new BarcodePrinterIllegalArgumentException();
+                }
+                parent = value;
+            }
+        }
 
-    #region PPLZ - Media Track
-    /// <summary>
-    /// 'N', 'Y' and 'M' are the literal parameter letters of the media tracking command.
-    /// </summary>
-    public enum PPLZMediaTrack : sbyte
-    {
-        Continuous_Media = (sbyte)'N',
-        Non_Continuous_Mdeia_Web_Sensing = (sbyte)'Y',
-        Non_Continuous_Media_Mark_Sensing = (sbyte)'M'
-    }
-    #endregion
+        public PPLZ_BarcodeUtil BarcodeUtil
+        {
+            get { return this.barcodeUtil; }
+        }
 
-    #region PPLZ - Media Type
-    public enum PPLZMediaType : sbyte
-    {
-        Thermal_Transfer_Media = (sbyte)'T',
-        Direct_Thermal_Media = (sbyte)'D'
-    }
-    #endregion
+        public PPLZ_FormatUtil FormatUtil
+        {
+            get { return this.formatUtil; }
+        }
 
-    #region PPLZ - Orientation
-    public enum PPLZOrient : sbyte
-    {
-        Clockwise_0_Degrees = (sbyte)'N',
-        Clockwise_90_Degrees = (sbyte)'R',
-        Clockwise_180_Degrees = (sbyte)'I',
-        Clockwise_270_Degrees = (sbyte)'B'
-    }
-    #endregion
+        public PPLZ_SetUtil SetUtil
+        {
+            get { return this.setUtil; }
+        }
 
-    #region PPLZ - Print Mode
-    public enum PPLZPrintMode : sbyte
-    {
-        Tear_Off = (sbyte)'T',
-        Peel_Off = (sbyte)'P',
-        Cutter = (sbyte)'C'
-    }
-    #endregion
+        public PPLZ_TextUtil TextUtil
+        {
+            get { return this.textUtil; }
+        }
 
-    #region PPLZ - QR Code Error Correction
-    public enum PPLZQRCodeErrCorrect : sbyte
-    {
-        High_Density = (sbyte)'L',
-        Standard = (sbyte)'M',
-        High_Reliability = (sbyte)'Q',
-        Ultra_High_Reliability = (sbyte)'H'
-    }
-    #endregion
+        public PPLZ()
+        {
+            if (LogFile.Enabled)
+            {
+                LogFile.Append("PPLZ.PPLZ()\r\n");
+            }
+            try
+            {
+                this.queueBuf = new Queue<byte[]>();
+                Out.__CopyToBuffer(LabelStart, this.queueBuf);
+                this.barcodeUtil = new PPLZ_BarcodeUtil(this);
+                this.formatUtil = new PPLZ_FormatUtil(this);
+                this.setUtil = new PPLZ_SetUtil(this);
+                this.textUtil = new PPLZ_TextUtil(this);
+            }
+            catch (BarcodePrinterIllegalArgumentException)
+            {
+                throw;
+            }
+            catch
+            {
+                throw new BarcodePrinterGeneralException();
+            }
+        }
 
-    #region PPLZ - QR Code Model
-    public enum PPLZQRCodeModel : sbyte
-    {
-        Model_1 = (sbyte)'1',
-        Model_2 = (sbyte)'2'
-    }
-    #endregion
-
-    #region PPLZ - RSS Type
-    public enum PPLZRSSType : sbyte
-    {
-        RSS_14 = (sbyte)'1',
-        RSS_Truncated = (sbyte)'2',
-        RSS_Stacked = (sbyte)'3',
-        RSS_Stacked_Omnidirectional = (sbyte)'4',
-        RSS_Limited = (sbyte)'5',
-        RSS_Expanded = (sbyte)'6'
-    }
-    #endregion
-
-    #region PPLZ - Storage
-    public enum PPLZStorage : sbyte
-    {
         /// <summary>
-        /// Storage device letters written in front of stored file names.
+        /// Prints the label queued so far on Parent, which must be set.
         /// </summary>
-        Dram = (sbyte)'R',
-        Flash = (sbyte)'B'
+        public void PrintOut()
+        {
+            if (LogFile.Enabled)
+            {
+                LogFile.Append("PPLZ.PrintOut()\r\n");
+            }
+            if (null == parent)
+            {
+                throw new BarcodePrinterConnectionException();
+            }
+            Out.__CopyToBuffer(LabelEnd, this.queueBuf);
+            parent.Send(this.queueBuf);
+            Out.__CopyToBuffer(LabelStart, this.queueBuf);
+        }
+
+        /// <summary>
+        /// Returns "PPLZ".
+        /// </summary>
+        public override string ToString()
+        {
+            return "PPLZ";
+        }
     }
-    #endregion
-
-    #region PPLZ - Unit Type
-    /// <summary>
-    /// Sets how later coordinates are read: dots, inches or millimetres.
-    /// </summary>
-    public enum PPLZUnitType : sbyte
-    {
-        Dot = (sbyte)'D',
-        Inch = (sbyte)'I',
-        Millimeter = (sbyte)'M'
-    }
-    #endregion
-
-    #endregion
-
 }

@@ -128,14 +128,14 @@ namespace BarcodePrinter_API.Comm
         public void ActiveEx()
         {
             // This moves the state from Inactive to Active only. From Leave the state is left
-            // unchanged, and the previous value is not used.
-            int oldActive = Interlocked.CompareExchange(ref _active, Active, Inactive);
+            // unchanged.
+            Interlocked.CompareExchange(ref _active, Active, Inactive);
         }
 
         public void InactiveEx()
         {
             // This moves the state from Active to Inactive only. Leave is left as it is.
-            int oldActive = Interlocked.CompareExchange(ref _active, Inactive, Active);
+            Interlocked.CompareExchange(ref _active, Inactive, Active);
         }
 
         public bool IsInactiveEx()

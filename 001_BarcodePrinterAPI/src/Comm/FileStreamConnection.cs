@@ -370,10 +370,9 @@ namespace BarcodePrinter_API.Comm
 					asyncState.ManualEvent.Reset();
 					asyncState.ActiveEx();
 
-					IAsyncResult ar;
 					try
 					{
-						ar = fileStream.BeginWrite( array, offset, count, asyncCallback, asyncState );
+						fileStream.BeginWrite( array, offset, count, asyncCallback, asyncState );
 					}
 					catch
 					{

@@ -4,10 +4,12 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
 [assembly: Xunit.TestFramework("Printer_Utility.Tests.UiThread", "Printer_Utility.Tests")]
+[assembly: Printer_Utility.Tests.UiThread.CollectGarbage]
 
 namespace Printer_Utility.Tests
 {
@@ -30,6 +32,23 @@ namespace Printer_Utility.Tests
         protected override ITestFrameworkExecutor CreateExecutor(AssemblyName assemblyName)
         {
             return new Executor(assemblyName, SourceInformationProvider, DiagnosticMessageSink);
+        }
+
+        /// <summary>
+        /// Before each test, on the UI thread, finalizes what the tests before it dropped: Mono's
+        /// finalizer thread frees fonts, font families and other GDI+ objects through libgdiplus,
+        /// which crashes (in pango) when that meets a paint or a DrawString on the UI thread. With
+        /// the test host's large nursery (MONO_GC_PARAMS in the run settings) a test rarely
+        /// collects on its own.
+        /// </summary>
+        [AttributeUsage(AttributeTargets.Assembly)]
+        public sealed class CollectGarbageAttribute : BeforeAfterTestAttribute
+        {
+            public override void Before(MethodInfo methodUnderTest)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
         }
 
         /// <summary>Starts the UI thread and its message loop once.</summary>

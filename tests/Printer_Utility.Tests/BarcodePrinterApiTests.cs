@@ -46,12 +46,14 @@ namespace Printer_Utility.Tests
         {
             var pplb = new PPLB();
             pplb.TextUtil.PrintText(10, 20, PPLBOrient.Clockwise_0_Degrees, PPLBFont.Font_3, 1, 2, false, Ascii("HELLO"));
+            pplb.TextUtil.PrintText(10, 40, PPLBOrient.Clockwise_0_Degrees, PPLBFont.Font_3, 1, 2, false, "V00");
             pplb.BarcodeUtil.PrintOneDBarcode(10, 60, PPLBOrient.Clockwise_0_Degrees, PPLBBarCodeType.Code_39, 2, 5, 50, true, Ascii("123"));
             // A 4:1 wide-to-narrow ratio is out of range and queues nothing.
             Assert.Throws<BarcodePrinterIllegalArgumentException>(() =>
                 pplb.BarcodeUtil.PrintOneDBarcode(0, 0, PPLBOrient.Clockwise_0_Degrees, PPLBBarCodeType.Code_39, 2, 8, 50, true, Ascii("1")));
 
-            Assert.Equal("A10,20,0,3,2,1,N,\"HELLO\"\r\nB10,60,0,3,2,5,50,B,\"123\"\r\nP1\r\n",
+            // Width multiple 1 before height multiple 2.
+            Assert.Equal("A10,20,0,3,1,2,N,\"HELLO\"\r\nA10,40,0,3,1,2,N,V00\r\nB10,60,0,3,2,5,50,B,\"123\"\r\nP1\r\n",
                 Encoding.ASCII.GetString(PrintToFile(pplb)));
         }
 

@@ -129,16 +129,16 @@ namespace BarcodePrinter_API.Emulation.PPLB
                 throw new BarcodePrinterIllegalArgumentException();
             }
 
-            // With x=10, y=20, height 2, width 1 and no reverse, the fields read
-            // "A10,20,<orient>,<font>,2,1,N," before the data.
+            // With x=10, y=20, width 1, height 2 and no reverse, the fields read
+            // "A10,20,<orient>,<font>,1,2,N," before the data.
             string cmd = "A" + x + "," + y + ",";
             // Convert.ToChar writes each enum member's underlying value as one character. The enum
             // values must therefore stay valid character codes.
             cmd += Convert.ToChar(orient) + ",";
             cmd += Convert.ToChar(font) + ",";
-            // The command carries the height multiple in the fifth field and the width multiple in
-            // the sixth. This is the reverse of the parameter order.
-            cmd += heightMultiple + "," + widthMultiple + ",";
+            // The command carries the width multiple in the fifth field and the height multiple in
+            // the sixth.
+            cmd += widthMultiple + "," + heightMultiple + ",";
             // The opening quote here pairs with the closing quote written after the raw bytes. The
             // data bytes are copied unchanged between them.
             cmd += __ConvertReverseImageCommand(reverseImage) + ",\"";
@@ -198,7 +198,7 @@ namespace BarcodePrinter_API.Emulation.PPLB
             string cmd = "A" + x + "," + y + ",";
             cmd += Convert.ToChar(orient) + ",";
             cmd += Convert.ToChar(font) + ",";
-            cmd += heightMultiple + "," + widthMultiple + ",";
+            cmd += widthMultiple + "," + heightMultiple + ",";
             // Unlike the byte[] overload, the name is written without quotes. This way it goes to
             // the printer as a variable or counter reference rather than literal text.
             cmd += __ConvertReverseImageCommand(reverseImage) + ",";

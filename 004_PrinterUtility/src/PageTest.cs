@@ -573,7 +573,7 @@ namespace Printer_Utility
                 string response = myForm.GetResponse(connection, sendString, false);
                 if (!checkCommand.Equals(response))
                 {
-                    myPage.checkBox_Command_GetSavePicture.Checked = false;
+                    myForm.Invoke(new System.Action(() => myPage.checkBox_Command_GetSavePicture.Checked = false));
                 }
                 disabledImageMode = false;
             }
@@ -592,7 +592,7 @@ namespace Printer_Utility
                 string response = myForm.GetResponse(connection, sendString, false);
                 if (!checkCommand.Equals(response))
                 {
-                    myPage.checkBox_Command_GetSavePicture.Checked = false;
+                    myForm.Invoke(new System.Action(() => myPage.checkBox_Command_GetSavePicture.Checked = false));
                 }
                 disabledImageMode = true;
             }
@@ -927,6 +927,11 @@ namespace Printer_Utility
                                 connection.Write(Constant.byteSpecial);
                                 while (true)
                                 {
+                                    if (sender.CancellationPending)
+                                    {
+                                        e.Cancel = true;
+                                        return;
+                                    }
                                     // Leftover bytes are drained before every query so an older
                                     // reply can't be taken as the answer to this one.
                                     myForm.GetTrashData(connection);
@@ -948,7 +953,7 @@ namespace Printer_Utility
                                     // A zero count first uses up the allowed one-second retries.
                                     // After that, the loop ends only when the task status reply is
                                     // exactly "00,00,00"; any other status keeps it polling with
-                                    // no further sleep.
+                                    // no further sleep until the run is cancelled.
                                     if (totalCount == 0)
                                     {
                                         if (retryCounter < retryImageCount)

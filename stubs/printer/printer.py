@@ -29,8 +29,9 @@ Replies (CR LF ends each text line):
   laststate <any> "01,<8 hex status>;02,<8 hex error>;03,00000000"   (35 characters)
   ~HQES (raw)     exactly 144 bytes of status text
   burnstatus      "<hex state>,<hex error>"  = "0,<--burn-error>"
-  taskstatus      "00,00,00"
-  img S / img Z   echo of the exact line "ESC ESC img S CR LF" (image capture on / off)
+  taskstatus      "00,00,00"  ("01,00,00" for the first --busy seconds)
+  img S / img Z   echo of the exact line "ESC ESC img S CR LF" (image capture on / off; "?" with
+                  --no-image-capture)
   img C           "ESC ESC img C,<hex count of captured images>"
   img D           "ESC ESC img D,<hex bytes per row>,<hex rows>" + bytes/row*rows raw 1-bpp bytes
                   (the oldest captured image; each raw job while capture is on becomes one image:
@@ -73,6 +74,7 @@ class Printer:
         self.storage = {0: (0x800000, 0x20000, {}), 1: (0x8000, 0x100, {})}  # size, block, pages
         self.images = []           # (bytes per row, rows, data)
         self.capture = False
+        self.busy_until = time.time() + a.busy
         self.jobs = 0
         self.reset_table()
 
@@ -279,9 +281,11 @@ class Session:
         if word == "burnstatus":
             return crlf("0,%X" % a.burn_error)
         if word == "taskstatus":
-            return crlf("00,00,00")
+            return crlf("01,00,00" if time.time() < p.busy_until else "00,00,00")
         if word == "img":
             sub = args[0] if args else ""
+            if sub in ("S", "Z") and a.no_image_capture:
+                return crlf("?")
             if sub in ("S", "Z"):
                 p.capture = sub == "S"
                 return ESC * 2 + line + b"\r\n"
@@ -595,6 +599,8 @@ def main():
     ap.add_argument("--fw-version", default="1.00")
     ap.add_argument("--boot-version", default="1.00")
     ap.add_argument("--image-width", type=int, default=104, help="bytes per row of captured images")
+    ap.add_argument("--busy", type=float, default=0, help="seconds after start that taskstatus answers busy")
+    ap.add_argument("--no-image-capture", action="store_true", help="img S / img Z answer ?")
     ap.add_argument("--log", help="append the log here instead of stdout")
     a = ap.parse_args()
     LOG = open(a.log, "a") if a.log else sys.stdout

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -63,6 +64,21 @@ namespace Printer_Utility.Tests
             }
         }
 
+        // Sends one file with picture saving on and returns how the progress dialog ended. The Send
+        // button allows picture saving on USB only; its worker is run here as the button runs it, on LAN.
+        DialogResult SendWithPictures(FormMain form, PageTest page, int seconds)
+        {
+            PageHarness.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
+            PageHarness.Get<TextBox>(page, "textBox_Command_SavePath").Text = folder;
+            typeof(PageTest).GetField("sendFileList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(page, new[] { Job("label.prn", 6) }.ToList());
+            ProgressForm progress = new ProgressForm { Argument = form };
+            progress.DoWork += (s, e) => PageHarness.Call(page, "CallBack_CommandSend", s, e);
+            DialogResult result = DialogResult.None;
+            PageHarness.RunModal(() => result = progress.ShowDialog(), seconds);
+            return result;
+        }
+
         [Fact]
         public void SavedPictureIsTheImageThePrinterCaptured()
         {
@@ -70,15 +86,7 @@ namespace Printer_Utility.Tests
             using (FormMain form = PageHarness.MainOnLan(printer.Port))
             using (PageTest page = ShownPage(form))
             {
-                PageHarness.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
-                PageHarness.Get<TextBox>(page, "textBox_Command_SavePath").Text = folder;
-                // The Send button allows this on USB only; its worker is run here as the button
-                // runs it, on LAN.
-                typeof(PageTest).GetField("sendFileList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .SetValue(page, new[] { Job("label.prn", 6) }.ToList());
-                ProgressForm progress = new ProgressForm { Argument = form };
-                progress.DoWork += (s, e) => PageHarness.Call(page, "CallBack_CommandSend", s, e);
-                PageHarness.RunModal(() => progress.ShowDialog(), 20);
+                SendWithPictures(form, page, 20);
 
                 Assert.Contains("img S", printer.Log);
                 Assert.Contains("img D", printer.Log);
@@ -93,6 +101,43 @@ namespace Printer_Utility.Tests
                     Assert.Equal(Color.White.ToArgb(), picture.GetPixel(6, 0).ToArgb());
                     Assert.Equal(Color.Black.ToArgb(), picture.GetPixel(14, 0).ToArgb());
                 }
+            }
+        }
+
+        [Fact]
+        public void PictureSavingIsTurnedOffOnTheUiThreadWhenThePrinterRefusesImageMode()
+        {
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            // As under a debugger: a control changed off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                using (StandInPrinter printer = new StandInPrinter("--no-image-capture"))
+                using (FormMain form = PageHarness.MainOnLan(printer.Port))
+                using (PageTest page = ShownPage(form))
+                {
+                    Assert.Equal(DialogResult.OK, SendWithPictures(form, page, 15));
+                    Assert.False(PageHarness.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked);
+                    Assert.DoesNotContain("img C", printer.Log);
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
+
+        [Fact]
+        public void CancelEndsThePictureReadWhileThePrinterStaysBusy()
+        {
+            using (StandInPrinter printer = new StandInPrinter("--image-width", "2", "--busy", "20"))
+            using (FormMain form = PageHarness.MainOnLan(printer.Port))
+            using (PageTest page = ShownPage(form))
+            {
+                Stopwatch watch = Stopwatch.StartNew();
+                // The dialog is closed after 4 s, which asks the worker to cancel.
+                Assert.Equal(DialogResult.Cancel, SendWithPictures(form, page, 4));
+                Assert.True(watch.Elapsed.TotalSeconds < 12, watch.Elapsed.ToString());
             }
         }
 

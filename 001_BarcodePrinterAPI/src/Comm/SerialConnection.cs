@@ -258,7 +258,13 @@ namespace BarcodePrinter_API.Comm
         /// </summary>
         ~SerialConnection()
         {
-            Dispose();
+            try
+            {
+                Dispose();
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ namespace Printer_Utility
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Pack = 1 removes all padding, so the marshalled header is exactly 142 bytes. Reordering
+    /// Pack = 1 removes all padding, so the marshalled header is exactly 144 bytes. Reordering
     /// fields or changing any field's type shifts every later offset in the file.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
